@@ -13,6 +13,32 @@ public class UIManager
 {
     public static GameObject uiRoot;
 
+    /// <summary>
+    /// Makes the window's object under uiRoot (or shows the one there); bHideOthers hides the other
+    /// windows.
+    /// </summary>
+    public static void CreateLuaWin(string winName, bool bHideOthers)
+    {
+        Transform win = uiRoot.transform.Find(winName);
+        if (bHideOthers)
+        {
+            foreach (Transform child in uiRoot.transform)
+                child.gameObject.SetActive(false);
+        }
+        if (win == null)
+        {
+            win = new GameObject(winName).transform;
+            win.SetParent(uiRoot.transform, false);
+        }
+        win.gameObject.SetActive(true);
+    }
+
+    public static bool IsWinShow(string winName)
+    {
+        Transform win = uiRoot == null ? null : uiRoot.transform.Find(winName);
+        return win != null && win.gameObject.activeInHierarchy;
+    }
+
     // "T:F" calls global table T's function F with T as self; "F" calls global function F.
     private static void CallLua(string func, params object[] args)
     {

@@ -1,0 +1,5 @@
+public class UnityEngineTools
+{
+    // the install parameters the attribution SDK gave for this install
+    public static string bindString = "";
+}

@@ -1,0 +1,41 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+using Scene;
+
+/// <summary>
+/// The version-check screen (VersionCheck, under the start-up scene): checks the version unless
+/// ClientDefine._DoNotCheckVersion, then starts the game. Its "Tip" child shows the progress tips.
+/// </summary>
+public class VersionCheckMono : MonoBehaviour
+{
+    void Start()
+    {
+        StartCoroutine(CheckVersion());
+    }
+
+    IEnumerator CheckVersion()
+    {
+        StartUpScene scene = transform.parent.GetComponent<StartUpScene>();
+        if (!ClientDefine._DoNotCheckVersion)
+        {
+            yield return scene.GetVersionXml();
+            LogSys.Log("check_update: " + PlayerPrefs.GetInt("check_update", 0));
+        }
+        scene.StartUp();
+    }
+
+    public void ShowTip(string content)
+    {
+        Transform tip = transform.Find("Tip");
+        if (tip != null && tip.GetComponent<Text>() != null)
+            tip.GetComponent<Text>().text = content;
+    }
+
+    public void ShowLoginBtn()
+    {
+        Transform btn = transform.Find("LoginBtn");
+        if (btn != null)
+            btn.gameObject.SetActive(true);
+    }
+}
