@@ -12,7 +12,7 @@ public class ClientDefine : MonoBehaviour
     // main script under StreamingAssets/Lua/, without its .lua
     public static string LUA_NAME = "main";
     public static string LOCAL_PROGRAM_VERSION = "1.0.0";
-    public static string LOCAL_SOURCE_VERSION = "1.0.0";
+    public static string LOCAL_SOURCE_VERSION = "1";
     public static int VERSION_CODE = 1;
     public static string VERSION_SERVER_IP = "127.0.0.1";
     public static string LOGIN_SERVER_IP = "127.0.0.1";

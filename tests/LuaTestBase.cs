@@ -14,7 +14,7 @@ public abstract class LuaTestBase : IDisposable
     protected LuaTestBase()
     {
         StandIn.Reset();
-        luaSvrManager.getInstance().init(null);
+        for (var init = luaSvrManager.getInstance().init(null); init.MoveNext();) { }
         lua = luaSvrManager.getInstance().luaState;
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using UnityEngine;
 using SLua;
@@ -28,7 +29,11 @@ public class luaSvrManager : Singleton<luaSvrManager>
         get { return luaSvr == null ? null : luaSvr.luaState; }
     }
 
-    public void init(Action complete)
+    /// <summary>
+    /// Registers a binding a step (run it as a coroutine to see the percent move), then runs the
+    /// main script.
+    /// </summary>
+    public IEnumerator init(Action complete)
     {
         if (luaSvr != null)
             luaSvr.luaState.Dispose();
@@ -39,6 +44,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
         {
             binders[i](l);
             _loadLuaPercent = (i + 1) * 90 / binders.Length;
+            yield return null;
         }
 
         string dir = Path.Combine(Application.streamingAssetsPath, "Lua");
