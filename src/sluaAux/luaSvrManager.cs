@@ -21,6 +21,9 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_ClientDefine.reg,
         Lua_ObjectPools.reg,
         Lua_UnityEngine_RenderMode.reg,
+        Lua_ButtonEventListener.reg,
+        Lua_CharsDragMove.reg,
+        Lua_CameraAjustor.reg,
     };
 
     public LuaState luaState
