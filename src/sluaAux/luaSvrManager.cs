@@ -24,6 +24,9 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_UnityEngine_RenderMode.reg,
         Lua_DragonBones_Animation.reg,
         Lua_DragonBones_UnityArmatureComponent.reg,
+        Lua_ButtonEventListener.reg,
+        Lua_CharsDragMove.reg,
+        Lua_CameraAjustor.reg,
     };
 
     public LuaState luaState
