@@ -20,6 +20,8 @@ public class luaSvrManager : Singleton<luaSvrManager>
     {
         Lua_ClientDefine.reg,
         Lua_ObjectPools.reg,
+        Lua_PoolManager.reg,
+        Lua_PoolsMgr.reg,
         Lua_UnityEngine_RenderMode.reg,
     };
 
