@@ -21,6 +21,11 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_ClientDefine.reg,
         Lua_ObjectPools.reg,
         Lua_UnityEngine_RenderMode.reg,
+        Lua_BezierMove.reg,
+        Lua_BezierMoveTwo.reg,
+        Lua_RotationMono.reg,
+        Lua_RadarAnim.reg,
+        Lua_SpriteRenderSlider.reg,
     };
 
     public LuaState luaState
