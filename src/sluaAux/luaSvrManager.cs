@@ -29,6 +29,11 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_ButtonEventListener.reg,
         Lua_CharsDragMove.reg,
         Lua_CameraAjustor.reg,
+        Lua_BezierMove.reg,
+        Lua_BezierMoveTwo.reg,
+        Lua_RotationMono.reg,
+        Lua_RadarAnim.reg,
+        Lua_SpriteRenderSlider.reg,
     };
 
     public LuaState luaState
