@@ -21,7 +21,19 @@ public class luaSvrManager : Singleton<luaSvrManager>
     {
         Lua_ClientDefine.reg,
         Lua_ObjectPools.reg,
+        Lua_PoolManager.reg,
+        Lua_PoolsMgr.reg,
         Lua_UnityEngine_RenderMode.reg,
+        Lua_DragonBones_Animation.reg,
+        Lua_DragonBones_UnityArmatureComponent.reg,
+        Lua_ButtonEventListener.reg,
+        Lua_CharsDragMove.reg,
+        Lua_CameraAjustor.reg,
+        Lua_BezierMove.reg,
+        Lua_BezierMoveTwo.reg,
+        Lua_RotationMono.reg,
+        Lua_RadarAnim.reg,
+        Lua_SpriteRenderSlider.reg,
     };
 
     public LuaState luaState
