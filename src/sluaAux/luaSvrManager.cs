@@ -21,6 +21,9 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_ClientDefine.reg,
         Lua_ObjectPools.reg,
         Lua_UnityEngine_RenderMode.reg,
+        Lua_GridCellMgr.reg,
+        Lua_SpriteAtlasTools.reg,
+        Lua_SpriteAtlasMono.reg,
     };
 
     public LuaState luaState
