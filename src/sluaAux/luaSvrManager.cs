@@ -34,6 +34,9 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_RotationMono.reg,
         Lua_RadarAnim.reg,
         Lua_SpriteRenderSlider.reg,
+        Lua_GridCellMgr.reg,
+        Lua_SpriteAtlasTools.reg,
+        Lua_SpriteAtlasMono.reg,
     };
 
     public LuaState luaState
