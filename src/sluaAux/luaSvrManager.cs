@@ -21,6 +21,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
     {
         Lua_ClientDefine.reg,
         Lua_ObjectPools.reg,
+        Lua_TopOnAdManager.reg,
         Lua_UnityEngine_RenderMode.reg,
         Lua_DragonBones_Animation.reg,
         Lua_DragonBones_UnityArmatureComponent.reg,
