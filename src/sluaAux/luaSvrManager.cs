@@ -23,6 +23,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_ObjectPools.reg,
         Lua_PoolManager.reg,
         Lua_PoolsMgr.reg,
+        Lua_TopOnAdManager.reg,
         Lua_UnityEngine_RenderMode.reg,
         Lua_DragonBones_Animation.reg,
         Lua_DragonBones_UnityArmatureComponent.reg,
@@ -34,6 +35,9 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_RotationMono.reg,
         Lua_RadarAnim.reg,
         Lua_SpriteRenderSlider.reg,
+        Lua_GridCellMgr.reg,
+        Lua_SpriteAtlasTools.reg,
+        Lua_SpriteAtlasMono.reg,
     };
 
     public LuaState luaState
