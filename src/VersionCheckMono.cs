@@ -5,7 +5,8 @@ using Scene;
 
 /// <summary>
 /// The version-check screen (VersionCheck, under the start-up scene): checks the version unless
-/// ClientDefine._DoNotCheckVersion, then starts the game. Its "Tip" child shows the progress tips.
+/// ClientDefine._DoNotCheckVersion, then starts the game. Its "Tip" child shows the progress tips and
+/// "Bar" the progress.
 /// </summary>
 public class VersionCheckMono : MonoBehaviour
 {
@@ -25,11 +26,17 @@ public class VersionCheckMono : MonoBehaviour
         scene.StartUp();
     }
 
-    public void ShowTip(string content)
+    public void ShowTip(string content, bool bShowBar, float fPercent)
     {
         Transform tip = transform.Find("Tip");
         if (tip != null && tip.GetComponent<Text>() != null)
             tip.GetComponent<Text>().text = content;
+        Transform bar = transform.Find("Bar");
+        if (bar != null)
+        {
+            bar.gameObject.SetActive(bShowBar);
+            bar.localScale = new Vector3(fPercent, 1, 1);
+        }
     }
 
     public void ShowLoginBtn()

@@ -1,3 +1,4 @@
+using UnityEngine;
 using Utils;
 
 namespace sdk
@@ -9,6 +10,26 @@ namespace sdk
 public class SDKManager : Singleton<SDKManager>
 {
     public CommonSDK CommonSDKInterface = new CommonSDK();
+
+    // the version file on the version server
+    public static string VersionXMLUrl
+    {
+        get { return "http://" + ClientDefine.VERSION_SERVER_IP + "/version.xml"; }
+    }
+
+    public static bool isAppStoreVersion()
+    {
+        return Application.platform == RuntimePlatform.IPhonePlayer;
+    }
+
+    public void initToolSDK()
+    {
+    }
+
+    public void initCommonSDK()
+    {
+        CommonSDKInterface.init();
+    }
 
     // where the channel SDK posts the rewarded-video reports of the non-TopOn build
     public static string VideoReportUrl
@@ -22,6 +43,21 @@ public class SDKManager : Singleton<SDKManager>
 /// </summary>
 public class CommonSDK
 {
+    public void init()
+    {
+        ChannelSDK.Init(ClientDefine.APP_NAME);
+    }
+
+    public void login()
+    {
+        ChannelSDK.Login();
+    }
+
+    public void logout()
+    {
+        ChannelSDK.Logout();
+    }
+
     public void SetPostUrl(string url, int sendType, bool bUseAvmGDT)
     {
         ChannelSDK.SetPostUrl(url, sendType, bUseAvmGDT);
