@@ -22,6 +22,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_ClientDefine.reg,
         Lua_ObjectPools.reg,
         Lua_UnityEngine_RenderMode.reg,
+        Lua_BarcodeCam.reg,
     };
 
     public LuaState luaState
