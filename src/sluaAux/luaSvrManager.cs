@@ -38,6 +38,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_GridCellMgr.reg,
         Lua_SpriteAtlasTools.reg,
         Lua_SpriteAtlasMono.reg,
+        Lua_BarcodeCam.reg,
     };
 
     public LuaState luaState
