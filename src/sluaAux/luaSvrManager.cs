@@ -19,6 +19,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
     static readonly Action<IntPtr>[] binders =
     {
         Lua_ClientDefine.reg,
+        Lua_MoveCoinBySpeed.reg,
         Lua_ObjectPools.reg,
         Lua_UnityEngine_RenderMode.reg,
     };

@@ -330,8 +330,8 @@ return slua
         public void Dispose()
         {
             if (L == IntPtr.Zero) return;
-            states.Remove(L);
             LuaDLL.lua_close(L);
+            states.Remove(L);
             if (main == this) main = null;
             L = IntPtr.Zero;
         }
