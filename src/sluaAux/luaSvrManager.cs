@@ -20,6 +20,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
     static readonly Action<IntPtr>[] binders =
     {
         Lua_ClientDefine.reg,
+        Lua_MoveCoinBySpeed.reg,
         Lua_ObjectPools.reg,
         Lua_PoolManager.reg,
         Lua_PoolsMgr.reg,
