@@ -20,6 +20,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
     static readonly Action<IntPtr>[] binders =
     {
         Lua_ClientDefine.reg,
+        Lua_MoveCoinBySpeed.reg,
         Lua_ObjectPools.reg,
         Lua_PoolManager.reg,
         Lua_PoolsMgr.reg,
@@ -38,6 +39,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_GridCellMgr.reg,
         Lua_SpriteAtlasTools.reg,
         Lua_SpriteAtlasMono.reg,
+        Lua_BarcodeCam.reg,
     };
 
     public LuaState luaState
