@@ -15,11 +15,16 @@ public class PreloadCacheResourcesAsset : MonoBehaviour
     private string[] _files = new string[0];
     private int _iLoadedCount = 0;
     private bool _bPause = false;
-    private bool _bPreloaded = false;
+    private static bool _bPreloaded = false;
 
     public bool IsPreloaded()
     {
         return _bPreloaded;
+    }
+
+    public static void SetPreloaded()
+    {
+        _bPreloaded = true;
     }
 
     public void StartPreload()
@@ -41,7 +46,7 @@ public class PreloadCacheResourcesAsset : MonoBehaviour
             _iLoadedCount++;
             yield return null;
         }
-        _bPreloaded = true;
+        SetPreloaded();
         LogSys.Log("preload finished: " + _iLoadedCount + " files");
     }
 
