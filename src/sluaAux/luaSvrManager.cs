@@ -19,6 +19,10 @@ public class luaSvrManager : Singleton<luaSvrManager>
     static readonly Action<IntPtr>[] binders =
     {
         Lua_ClientDefine.reg,
+        Lua_DG_Tweening_DOTweenModuleAudio.reg,
+        Lua_DG_Tweening_DOTweenModulePhysics.reg,
+        Lua_DG_Tweening_DOTweenModulePhysics2D.reg,
+        Lua_DG_Tweening_DOTweenModuleUI.reg,
         Lua_MoveCoinBySpeed.reg,
         Lua_ObjectPools.reg,
         Lua_UnityEngine_RenderMode.reg,

@@ -186,6 +186,11 @@ namespace DG.Tweening
             return t;
         }
 
+        // Straight to the end, with numJumps parabolic hops of height power (up the y axis) on the way.
+        internal static Sequence Jump(DOGetter<Vector3> g, DOSetter<Vector3> s, Vector3 end, float power, int numJumps, float d, bool snapping, object target) =>
+            Sequence().Append(Make<Vector3, Vector3, NoOptions>(g, s, end, d, v => v, (a, b, p) =>
+                Vector3.LerpUnclamped(a, b, p) + Vector3.up * (power * 4 * (p * numJumps % 1) * (1 - p * numJumps % 1))).SetEase(Ease.Linear).On(target, snapping)).On(target);
+
         internal static object Lerp(object a, object b, float p) => a switch
         {
             float f => (object)(f + ((float)b - f) * p),
@@ -235,17 +240,17 @@ namespace DG.Tweening
         public static T SetSpeedBased<T>(this T t, bool isSpeedBased = true) where T : Tween { t.speedBased = isSpeedBased; return t; }
         public static T SetTarget<T>(this T t, object target) where T : Tween { t.target = target; return t; }
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
-        internal static T Snap<T>(this T t, bool snapping) where T : Tween { t.snap = snapping; return t; }
+        internal static T On<T>(this T t, object target, bool snapping = false) where T : Tween { t.target = target; t.snap = snapping; return t; }
     }
 
     public static class ShortcutExtensions
     {
         public static TweenerCore<Vector3, Path, PathOptions> DOLocalPath(this Transform target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10, Color? gizmoColor = null) =>
-            DOTween.PathTo(() => target.localPosition, v => target.localPosition = v, path, duration, pathType, pathMode, resolution).SetTarget(target);
+            DOTween.PathTo(() => target.localPosition, v => target.localPosition = v, path, duration, pathType, pathMode, resolution).On(target);
         public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration, bool snapping = false) =>
-            DOTween.Axis(() => target.localPosition, v => target.localPosition = v, 1, endValue, duration).Snap(snapping).SetTarget(target);
+            DOTween.Axis(() => target.localPosition, v => target.localPosition = v, 1, endValue, duration).On(target, snapping);
         public static Tweener DOScale(this Transform target, float endValue, float duration) =>
-            DOTween.To(() => target.localScale, v => target.localScale = v, Vector3.one * endValue, duration).SetTarget(target);
+            DOTween.To(() => target.localScale, v => target.localScale = v, Vector3.one * endValue, duration).On(target);
     }
 }
 

@@ -374,6 +374,10 @@ namespace SLua
             return true;
         }
 
+        // The generated Rigidbody bindings read vectors into a ref variable.
+        public static bool checkType(IntPtr l, int p, ref Vector2 v) { return checkType(l, p, out v); }
+        public static bool checkType(IntPtr l, int p, ref Vector3 v) { return checkType(l, p, out v); }
+
         public static bool checkEnum<T>(IntPtr l, int p, out T o) where T : struct
         {
             if (LuaDLL.lua_type(l, p) != (int)LuaTypes.LUA_TNUMBER)
