@@ -5,7 +5,7 @@ using Scene;
 using UI.Controller;
 
 // Plays the host's part: makes what the start-up scene holds, then runs frames until the start-up
-// reaches its login step and the unpack and preload have finished.
+// reaches its login step and the unpack and preload have finished, at about 30 frames a second.
 static class Program
 {
     static int Main()
@@ -24,6 +24,7 @@ static class Program
         for (int frame = 0; frame < 3000; frame++)
         {
             StandIn.Frame(1f / 30);
+            System.Threading.Thread.Sleep(33);
             if (UIManager.IsWinShow("WaitingWin") && AssetSingleton<PreloadCacheResourcesAsset>.getInstance().IsPreloaded())
             {
                 Console.WriteLine("start-up reached the login step after " + (frame + 1) + " frames");

@@ -18,6 +18,7 @@ public class StartUpTests : LuaTestBase
         Directory.CreateDirectory(Path.Combine(streaming, "Config"));
         Directory.CreateDirectory(Path.Combine(streaming, "Lua"));
         Directory.CreateDirectory(persistent);
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../StreamingAssets/GameText.txt"), Path.Combine(streaming, "GameText.txt"));
         File.WriteAllText(Path.Combine(streaming, "Config", "a.xml"), "<items><item id=\"1\"/></items>");
         File.WriteAllText(Path.Combine(streaming, "Config", "b.xml"), "<items/>");
         File.WriteAllText(Path.Combine(streaming, "Lua", "main.lua"),

@@ -38,6 +38,7 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_BezierMove.reg,
         Lua_BezierMoveTwo.reg,
         Lua_RotationMono.reg,
+        Lua_Scene_StartUpScene.reg,
         Lua_RadarAnim.reg,
         Lua_SpriteRenderSlider.reg,
         Lua_GridCellMgr.reg,
