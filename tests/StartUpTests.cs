@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Threading;
+using EventManager;
+using SLua;
+using Utils;
 using assetloader;
 using Scene;
 using UI.Controller;
@@ -58,7 +63,7 @@ public class StartUpTests : LuaTestBase
         var preload = AssetSingleton<PreloadCacheResourcesAsset>.getInstance();
         var tips = new List<string>();
         bool preloadBeforeUnpack = false;
-        for (int i = 0; i < 200 && !preload.IsPreloaded(); i++)
+        for (int i = 0; i < 200 && !(preload.getLoadedCount() > 0 && preload.IsPreloaded()); i++)
         {
             StandIn.Frame(0.05f);
             if (tips.Count == 0 || tips[tips.Count - 1] != tip.text) tips.Add(tip.text);
@@ -87,6 +92,177 @@ public class StartUpTests : LuaTestBase
         StandIn.Frame(0.05f);
         Assert.Equal(0, unpack.getLoadingCount());
         Assert.True(preload.getLoadingCount() > 0);
+    }
+
+    // runs frames, with a little real time for the HTTP threads, until done() or a limit
+    static void FramesUntil(Func<bool> done, float dt = 0.05f)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            StandIn.Frame(dt);
+            Thread.Sleep(5);
+        }
+    }
+
+    // a local HTTP server answering every request with body, recording "METHOD path body"
+    static HttpListener Serve(List<string> seen, Func<string> body, out string url)
+    {
+        int port = new System.Random().Next(20000, 40000);
+        var server = new HttpListener();
+        server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        server.Start();
+        url = "127.0.0.1:" + port;
+        new Thread(() =>
+        {
+            while (server.IsListening)
+            {
+                try
+                {
+                    var ctx = server.GetContext();
+                    string text = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                    byte[] reply = System.Text.Encoding.UTF8.GetBytes(body());
+                    ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+                    ctx.Response.Close();
+                    lock (seen) seen.Add(ctx.Request.HttpMethod + " " + ctx.Request.Url.AbsolutePath + " " + text);
+                }
+                catch (Exception) { }
+            }
+        }) { IsBackground = true }.Start();
+        return server;
+    }
+
+    static LuaState Lua()
+    {
+        return sluaAux.luaSvrManager.getInstance().luaState;
+    }
+
+    StartUpScene StartedScene()
+    {
+        MakeScene();
+        FramesUntil(() => ApplicationMgr._bInitOK && UIManager.IsWinShow("WaitingWin"));
+        Lua()["scene"] = GameObject.Find("Scene").GetComponent<StartUpScene>();
+        return (StartUpScene)Lua()["scene"];
+    }
+
+    [Fact]
+    public void VersionCheckSetsUpdateFlag()
+    {
+        var seen = new List<string>();
+        string reply = "";
+        string url;
+        using (Serve(seen, () => reply, out url))
+        {
+            ClientDefine.VERSION_SERVER_IP = url;
+            StartedScene();
+            Func<string, int> check = xml =>
+            {
+                reply = xml;
+                int asked = seen.Count;
+                Lua().doString("scene:CheckIsNeedUpdate()");
+                FramesUntil(() => seen.Count > asked);
+                int frames = 0;
+                FramesUntil(() => ++frames > 20);
+                return PlayerPrefs.GetInt("check_update", -1);
+            };
+            Assert.Equal(0, check("<v><programVersion version=\"1.0.0\"><res version=\"1\"/></programVersion></v>"));
+            Assert.Equal(1, check("<v><programVersion version=\"1.0.0\"><res/><res version=\"2\"/></programVersion></v>"));
+            Assert.Equal(1, check(""));
+            Assert.Equal(2, check("<v><programVersion version=\"1.1.0\"/></v>"));
+            Assert.Equal(2, check("<v><programVersion"));
+            Assert.StartsWith("GET /version.xml", seen[seen.Count - 1]);
+        }
+        ClientDefine.VERSION_SERVER_IP = "127.0.0.1";
+    }
+
+    [Fact]
+    public void ReturnToLoginAndRestartVersionUpdate()
+    {
+        StartUpScene scene = StartedScene();
+        Transform versionCheck = scene.transform.Find("VersionCheck");
+        new GameObject("LoginBtn").transform.SetParent(versionCheck, false);
+        versionCheck.Find("LoginBtn").gameObject.SetActive(false);
+        versionCheck.gameObject.SetActive(false);
+        UIManager.CreateLuaWin("LoadingWin", false);
+        UIManager.uiRoot.transform.Find("LoadingWin").gameObject.SetActive(false);
+
+        Lua().doString("scene:ReturnToLogin()");
+        Assert.True(versionCheck.Find("LoginBtn").gameObject.activeInHierarchy);
+        Assert.True(UIManager.IsWinShow("LoadingWin"));
+        Frames(4);
+        Assert.True(UIManager.IsWinShow("LoadingWin"));
+        Frames(2);
+        Assert.False(UIManager.IsWinShow("LoadingWin"));
+
+        VersionCheckMono before = versionCheck.GetComponent<VersionCheckMono>();
+        Singleton<ObjectPools>.getInstance().InitObj("coin", new GameObject("coin"), null, 1);
+        int logouts = ChannelSDK.logoutRequests;
+        Lua().doString("function ReturnToLoginScene() returned = true end Scene.StartUpScene.ReturnToLoginAndUpdate()");
+        Frames(1);
+        Assert.Equal(logouts + 1, ChannelSDK.logoutRequests);
+        Assert.False(Singleton<ObjectPools>.getInstance().HasPool("coin"));
+        Assert.Equal(true, Lua()["returned"]);
+        Assert.True(before == null);
+        Assert.NotNull(versionCheck.GetComponent<VersionCheckMono>());
+    }
+
+    [Fact]
+    public void FileCheckCallsBackWhenFileAppearsOrWaitEnds()
+    {
+        StartedScene();
+        string file = Path.Combine(persistent, "later.txt");
+        Lua()["file"] = file;
+        Lua().doString(@"calls = {}
+            scene:CheckFileExist(true, file, function(b, p) table.insert(calls, tostring(b) .. ' ' .. p) end)
+            scene:CheckFileExist(false, file .. '.none', function(b, p) table.insert(calls, tostring(b) .. ' ' .. p) end)");
+        Frames(5);
+        Assert.Equal(0.0, Lua().doString("return #calls"));
+        File.WriteAllText(file, "x");
+        Frames(4);
+        Assert.Equal(file, ((string)Lua().doString("return calls[1]")).Substring(5));
+        Assert.Equal(1.0, Lua().doString("return #calls"));
+        Frames(110);
+        Assert.Equal("false " + file + ".none", Lua().doString("return calls[2]"));
+    }
+
+    [Fact]
+    public void HttpMessagesFromLua()
+    {
+        var seen = new List<string>();
+        string url;
+        using (Serve(seen, () => "ok", out url))
+        {
+            StartedScene();
+            Lua()["url"] = "http://" + url;
+            Lua().doString("scene:PostHttpMessage(url .. '/post', 'a=1,b=2') scene:SendHttpMessage(url .. '/get')");
+            FramesUntil(() => seen.Count == 2);
+            Assert.Contains("POST /post a=1&b=2", seen);
+            Assert.Contains("GET /get ", seen);
+        }
+    }
+
+    [Fact]
+    public void SocketEventsAndScreenClicksReachTheScript()
+    {
+        StartedScene();
+        Lua().doString(@"calls = {}
+            for _, f in ipairs({'SocketConnectOK', 'SocketConnectFailed', 'SocketChangeOK', 'SocketChangeFailed'}) do
+                LoginController[f] = function(self) calls[f] = self == LoginController end
+            end
+            Scene.StartUpScene.onClickScreen = function(x, y) clicked = x .. ',' .. y end");
+        EventSystem.DispatchEvent(EventID.SOKECT_CONNECT_RESULT, new EventMultiArgs().AddArg("result", true));
+        EventSystem.DispatchEvent(EventID.SOKECT_CONNECT_RESULT, new EventMultiArgs().AddArg("result", false));
+        EventSystem.DispatchEvent(EventID.SOKECT_CHANGE_RESULT, new EventMultiArgs().AddArg("result", true));
+        EventSystem.DispatchEvent(EventID.SOKECT_CHANGE_RESULT, new EventMultiArgs().AddArg("result", false));
+        foreach (string f in new[] { "SocketConnectOK", "SocketConnectFailed", "SocketChangeOK", "SocketChangeFailed" })
+            Assert.Equal(true, Lua()["calls." + f]);
+
+        StandIn.SetMouse(new Vector3(120, 340, 0), true);
+        Frames(1);
+        Assert.Null(Lua()["clicked"]);
+        StandIn.SetMouse(new Vector3(120, 340, 0), false);
+        Frames(1);
+        Assert.Equal("120.0,340.0", Lua()["clicked"]);
+        Lua().doString("Scene.StartUpScene.onClickScreen = nil");
     }
 
     static double lua_logins()

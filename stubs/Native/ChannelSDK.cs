@@ -7,9 +7,9 @@ public static class ChannelSDK
     public static bool useAvmGDT;
 
     public static string appName;
-    // sign-in requests seen and whether a player is signed in; nobody signs in here
+    // sign-in and sign-out requests seen; nobody signs in here
     public static int loginRequests;
-    public static bool loggedIn;
+    public static int logoutRequests;
 
     public static void Init(string app)
     {
@@ -23,7 +23,7 @@ public static class ChannelSDK
 
     public static void Logout()
     {
-        loggedIn = false;
+        logoutRequests++;
     }
 
     public static void SetPostUrl(string url, int type, bool bUseAvmGDT)

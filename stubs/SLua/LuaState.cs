@@ -359,6 +359,7 @@ return slua
         public object call(params object[] args)
         {
             IntPtr l = state.L;
+            if (l == IntPtr.Zero) throw new LuaException("the Lua state is closed");
             int top = LuaDLL.lua_gettop(l);
             push(l);
             foreach (object a in args ?? new object[] { null }) LuaObject.pushVar(l, a);
