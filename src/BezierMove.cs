@@ -15,7 +15,7 @@ public class BezierMove : MonoBehaviour
     public bool isRotate;
     public float defaultAngle;
 
-    private Vector3 _p0, _p1, _p2;
+    protected Vector3 _p0, _p1, _p2;
     private float _fTime, _fDelay, _fPass;
     private bool _bMove;
     private int _iId;
@@ -56,9 +56,8 @@ public class BezierMove : MonoBehaviour
         if (_fPass < _fDelay)
             return;
         float t = _fTime > 0f ? Mathf.Clamp01((_fPass - _fDelay) / _fTime) : 1f;
-        float u = 1f - t;
-        Vector3 pos = u * u * _p0 + 2f * u * t * _p1 + t * t * _p2;
-        Vector3 dir = 2f * u * (_p1 - _p0) + 2f * t * (_p2 - _p1);
+        Vector3 pos, dir;
+        Evaluate(t, out pos, out dir);
         if (isWord)
             transform.position = pos;
         else
@@ -76,5 +75,13 @@ public class BezierMove : MonoBehaviour
         _bMove = false;
         if (OnComplete != null)
             OnComplete(_iId, _sParam);
+    }
+
+    // the point on the path at t (0..1) and the path's direction there
+    protected virtual void Evaluate(float t, out Vector3 pos, out Vector3 dir)
+    {
+        float u = 1f - t;
+        pos = u * u * _p0 + 2f * u * t * _p1 + t * t * _p2;
+        dir = 2f * u * (_p1 - _p0) + 2f * t * (_p2 - _p1);
     }
 }
