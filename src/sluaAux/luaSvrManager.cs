@@ -34,6 +34,8 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_RotationMono.reg,
         Lua_RadarAnim.reg,
         Lua_SpriteRenderSlider.reg,
+        Lua_CommonShareInfo.reg,
+        Lua_JARUtilTools.reg,
     };
 
     public LuaState luaState
