@@ -6,6 +6,8 @@ using UnityEngine;
 /// </summary>
 public class UtilTools
 {
+    public delegate void onPlayVideoComplete();
+
     // seconds since 1970 at realtimeSinceStartup 0; the clock runs on real time from there
     private static double _clockBase = (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds - Time.realtimeSinceStartup;
 

@@ -70,6 +70,7 @@ public class StartUpTests : LuaTestBase
             preloadBeforeUnpack |= preload.getLoadingCount() > 0 && !unpack.IsUnpacked();
         }
         Assert.NotNull(StartUpScene._sceneCamera);
+        Assert.NotNull(GameObject.Find("Singleton").GetComponent<JARUtilTools>());
         Assert.Contains("Loading configs 50%", tips);
         Assert.Contains(tips, t => t.StartsWith("Loading scripts"));
         Assert.Contains("Preloading resources", tips);

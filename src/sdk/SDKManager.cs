@@ -22,8 +22,12 @@ public class SDKManager : Singleton<SDKManager>
         return Application.platform == RuntimePlatform.IPhonePlayer;
     }
 
+    // the phone's tools, on the kept Singleton object
     public void initToolSDK()
     {
+        GameObject singleton = GameObject.Find("Singleton");
+        if (singleton != null && singleton.GetComponent<JARUtilTools>() == null)
+            singleton.AddComponent<JARUtilTools>();
     }
 
     public void initCommonSDK()

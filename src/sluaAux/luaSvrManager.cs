@@ -45,6 +45,8 @@ public class luaSvrManager : Singleton<luaSvrManager>
         Lua_SpriteAtlasTools.reg,
         Lua_SpriteAtlasMono.reg,
         Lua_BarcodeCam.reg,
+        Lua_CommonShareInfo.reg,
+        Lua_JARUtilTools.reg,
     };
 
     public LuaState luaState
