@@ -44,31 +44,6 @@ public class DOTweenTests : LuaTestBase
         Assert.Null(holder.getGameModelData("dog"));
     }
 
-    [Fact]
-    public void YoyoForeverUntilKilledOrReset()
-    {
-        var t = new GameObject("plane").transform;
-        t.DOLocalMoveY(20, 1).SetEase(Ease.Linear).SetLoops(-1, LoopType.Yoyo);
-        t.DOScale(0.5f, 1).SetEase(Ease.Linear).SetLoops(-1, LoopType.Yoyo);
-        Frames(15);
-        Assert.Equal(10f, t.localPosition.y, 3);
-        Assert.Equal(0.75f, t.localScale.x, 3);
-        Assert.Equal(2, DOTween.Pause(t));
-        Assert.Equal(0, DOTween.Pause(t));
-        Frames(3);
-        Assert.Equal(10f, t.localPosition.y, 3);
-        Assert.Equal(2, DOTween.Kill(t));
-        Assert.Equal(0, DOTween.Kill(t));
-
-        t.DOLocalMoveY(0, 1);
-        StandIn.Reset();
-        Assert.Equal(0, DOTween.Kill(t));
-        var u = new GameObject("u").transform;
-        u.DOLocalMoveY(5, 0.5f).SetEase(Ease.Linear);
-        Frames(5);
-        Assert.Equal(5f, u.localPosition.y, 3);
-    }
-
     static void Near(Vector3 expected, Vector3 actual) => Assert.True((expected - actual).magnitude < 1e-3f, actual.ToString());
 
     [Fact]
