@@ -62,8 +62,8 @@ namespace AnyThinkAds.Api
 
     public class ATSize
     {
-        public int width, height;
-        public ATSize(int w, int h, bool adaptive = false) { width = w; height = h; }
+        public int width;
+        public ATSize(int w, int h, bool adaptive = false) { width = w; }
     }
 
     public class ATRect

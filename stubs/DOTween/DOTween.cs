@@ -10,10 +10,10 @@ using Object = UnityEngine.Object;
 
 namespace DG.Tweening
 {
-    public enum Ease { Linear, InQuad, OutQuad, InOutQuad }
+    public enum Ease { Linear, InQuad, OutQuad }
     public enum LoopType { Restart, Yoyo }
     public enum PathType { Linear, CatmullRom }
-    public enum PathMode { Ignore, Full3D, TopDown2D, Sidescroller2D }
+    public enum PathMode { Ignore, Full3D }
 
     public delegate void TweenCallback();
 
@@ -30,8 +30,6 @@ namespace DG.Tweening
 
         internal float Full => loops < 0 ? float.PositiveInfinity : duration * loops;
         bool Done => backwards ? pos <= 0 : pos >= Full - 1e-5f;
-        public bool IsActive() => !killed;
-        public bool IsPlaying() => playing && !killed;
 
         internal abstract void Startup();
         internal abstract void Apply(float p);
@@ -179,10 +177,9 @@ namespace DG.Tweening
             To(() => g()[axis], x => { var v = g(); v[axis] = x; s(v); }, end, d);
 
         // Walks from where the target is through the waypoints.
-        internal static TweenerCore<Vector3, Path, PathOptions> PathTo(DOGetter<Vector3> g, DOSetter<Vector3> s, Vector3[] wps, float d, PathType type, PathMode mode, int res)
+        internal static TweenerCore<Vector3, Path, PathOptions> PathTo(DOGetter<Vector3> g, DOSetter<Vector3> s, Vector3[] wps, float d, PathType type, int res)
         {
             var t = Make<Vector3, Path, PathOptions>(g, s, new Path(type, wps, res), d, v => new Path(type, new[] { v }.Concat(wps).ToArray(), res), (a, b, p) => a.Point(p));
-            t.plugOptions.mode = mode;
             return t;
         }
 
@@ -238,7 +235,6 @@ namespace DG.Tweening
         public static T SetEase<T>(this T t, Ease ease) where T : Tween { t.ease = ease; return t; }
         public static T SetLoops<T>(this T t, int loops, LoopType loopType = LoopType.Restart) where T : Tween { t.loops = loops; t.loopType = loopType; return t; }
         public static T SetSpeedBased<T>(this T t, bool isSpeedBased = true) where T : Tween { t.speedBased = isSpeedBased; return t; }
-        public static T SetTarget<T>(this T t, object target) where T : Tween { t.target = target; return t; }
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
         internal static T On<T>(this T t, object target, bool snapping = false) where T : Tween { t.target = target; t.snap = snapping; return t; }
     }
@@ -246,7 +242,7 @@ namespace DG.Tweening
     public static class ShortcutExtensions
     {
         public static TweenerCore<Vector3, Path, PathOptions> DOLocalPath(this Transform target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10, Color? gizmoColor = null) =>
-            DOTween.PathTo(() => target.localPosition, v => target.localPosition = v, path, duration, pathType, pathMode, resolution).On(target);
+            DOTween.PathTo(() => target.localPosition, v => target.localPosition = v, path, duration, pathType, resolution).On(target);
         public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration, bool snapping = false) =>
             DOTween.Axis(() => target.localPosition, v => target.localPosition = v, 1, endValue, duration).On(target, snapping);
         public static Tweener DOScale(this Transform target, float endValue, float duration) =>
@@ -262,7 +258,6 @@ namespace DG.Tweening.Core
     public class TweenerCore<T1, T2, TPlugOptions> : Tweener where TPlugOptions : struct
     {
         public T2 startValue, endValue;
-        public TPlugOptions plugOptions;
         public DOGetter<T1> getter;
         public DOSetter<T1> setter;
         internal Func<T1, T2> from;
@@ -293,7 +288,7 @@ namespace DG.Tweening.Core
 namespace DG.Tweening.Plugins.Options
 {
     public struct NoOptions { }
-    public struct PathOptions { public PathMode mode; }
+    public struct PathOptions { }
 }
 
 namespace DG.Tweening.Plugins.Core.PathCore
@@ -301,7 +296,6 @@ namespace DG.Tweening.Plugins.Core.PathCore
     /// <summary>A path through waypoints, walked at constant speed: straight segments, or Catmull-Rom curves cut into `resolution` pieces each.</summary>
     public class Path
     {
-        public PathType type;
         public Vector3[] wps;
         public float length;
         readonly List<Vector3> pts = new List<Vector3>();
@@ -309,7 +303,6 @@ namespace DG.Tweening.Plugins.Core.PathCore
 
         public Path(PathType type, Vector3[] waypoints, int resolution)
         {
-            this.type = type;
             wps = waypoints;
             for (int i = 0; i < wps.Length; i++)
             {

@@ -7,8 +7,8 @@ using UnityEngine;
 
 namespace DG.Tweening
 {
-    public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
-    public enum AxisConstraint { None = 0, X = 2, Y = 4, Z = 8, W = 16 }
+    public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd }
+    public enum AxisConstraint { None = 0, X = 2, Y = 4, Z = 8 }
 
     public static class DOTweenModulePhysics
     {
@@ -35,9 +35,9 @@ namespace DG.Tweening
         public static Sequence DOJump(this Rigidbody target, Vector3 endValue, float jumpPower, int numJumps, float duration, bool snapping = false) =>
             DOTween.Jump(() => target.position, v => target.position = v, endValue, jumpPower, numJumps, duration, snapping, target);
         public static TweenerCore<Vector3, Path, PathOptions> DOPath(this Rigidbody target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10, Color? gizmoColor = null) =>
-            DOTween.PathTo(() => target.position, v => target.position = v, path, duration, pathType, pathMode, resolution).On(target);
+            DOTween.PathTo(() => target.position, v => target.position = v, path, duration, pathType, resolution).On(target);
         public static TweenerCore<Vector3, Path, PathOptions> DOLocalPath(this Rigidbody target, Vector3[] path, float duration, PathType pathType = PathType.Linear, PathMode pathMode = PathMode.Full3D, int resolution = 10, Color? gizmoColor = null) =>
-            DOTween.PathTo(() => target.transform.localPosition, v => target.transform.localPosition = v, path, duration, pathType, pathMode, resolution).On(target);
+            DOTween.PathTo(() => target.transform.localPosition, v => target.transform.localPosition = v, path, duration, pathType, resolution).On(target);
     }
 
     public static class DOTweenModulePhysics2D

@@ -7,8 +7,7 @@ namespace DragonBones
 {
     public enum SortingMode
     {
-        SortByZ,
-        SortByOrder
+        SortByZ
     }
 
     public class ColorTransform
@@ -41,7 +40,6 @@ namespace DragonBones
         public int sortingOrder;
         public float zSpace;
         public ColorTransform color = new ColorTransform();
-        public bool combineMeshs = true;
         Armature _armature;
 
         public Armature armature => _armature;
@@ -99,7 +97,6 @@ namespace DragonBones
 
         public void CloseCombineMeshs()
         {
-            combineMeshs = false;
         }
     }
 }

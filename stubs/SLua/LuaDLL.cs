@@ -16,15 +16,14 @@ namespace LuaInterface
 
     public enum LuaTypes
     {
-        LUA_TNONE = -1, LUA_TNIL = 0, LUA_TBOOLEAN = 1, LUA_TLIGHTUSERDATA = 2, LUA_TNUMBER = 3,
-        LUA_TSTRING = 4, LUA_TTABLE = 5, LUA_TFUNCTION = 6, LUA_TUSERDATA = 7, LUA_TTHREAD = 8,
+        LUA_TNONE = -1, LUA_TNIL = 0, LUA_TBOOLEAN = 1, LUA_TNUMBER = 3,
+        LUA_TSTRING = 4, LUA_TTABLE = 5, LUA_TFUNCTION = 6, LUA_TUSERDATA = 7,
     }
 
     public class LuaDLL
     {
         const string LIB = "liblua5.3.so.0";
         public const int LUA_REGISTRYINDEX = -1001000;
-        public const int LUA_MULTRET = -1;
         public const int LUA_RIDX_MAINTHREAD = 1;
 
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr luaL_newstate();
@@ -36,7 +35,6 @@ namespace LuaInterface
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void lua_pushvalue(IntPtr l, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void lua_rotate(IntPtr l, int idx, int n);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_type(IntPtr l, int idx);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_isinteger(IntPtr l, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern double lua_tonumberx(IntPtr l, int idx, IntPtr isnum);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern long lua_tointegerx(IntPtr l, int idx, IntPtr isnum);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_toboolean(IntPtr l, int idx);
@@ -54,22 +52,14 @@ namespace LuaInterface
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void lua_setglobal(IntPtr l, string name);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_getfield(IntPtr l, int idx, string k);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void lua_setfield(IntPtr l, int idx, string k);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_rawget(IntPtr l, int idx);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void lua_rawset(IntPtr l, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_rawgeti(IntPtr l, int idx, long n);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void lua_rawseti(IntPtr l, int idx, long n);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_gettable(IntPtr l, int idx);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void lua_settable(IntPtr l, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void lua_createtable(IntPtr l, int narr, int nrec);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern IntPtr lua_newuserdata(IntPtr l, UIntPtr size);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_getmetatable(IntPtr l, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_setmetatable(IntPtr l, int idx);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_next(IntPtr l, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int lua_pcallk(IntPtr l, int nargs, int nresults, int errfunc, IntPtr ctx, IntPtr k);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int luaL_loadbufferx(IntPtr l, byte[] buff, UIntPtr size, string name, string mode);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern int luaL_ref(IntPtr l, int t);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void luaL_unref(IntPtr l, int t, int r);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] public static extern void luaL_traceback(IntPtr l, IntPtr l1, string msg, int level);
 
         public static void lua_pop(IntPtr l, int n) { lua_settop(l, -n - 1); }
         public static void lua_newtable(IntPtr l) { lua_createtable(l, 0, 0); }
@@ -77,7 +67,6 @@ namespace LuaInterface
         public static void lua_remove(IntPtr l, int idx) { lua_rotate(l, idx, -1); lua_pop(l, 1); }
         public static void lua_pushcfunction(IntPtr l, LuaCSFunction f) { lua_pushcclosure(l, f, 0); }
         public static bool lua_isnil(IntPtr l, int idx) { return lua_type(l, idx) == (int)LuaTypes.LUA_TNIL; }
-        public static bool lua_isnoneornil(IntPtr l, int idx) { return lua_type(l, idx) <= 0; }
         public static double lua_tonumber(IntPtr l, int idx) { return lua_tonumberx(l, idx, IntPtr.Zero); }
         public static long lua_tointeger(IntPtr l, int idx) { return lua_tointegerx(l, idx, IntPtr.Zero); }
         public static int lua_pcall(IntPtr l, int nargs, int nresults, int errfunc) { return lua_pcallk(l, nargs, nresults, errfunc, IntPtr.Zero, IntPtr.Zero); }

@@ -12,9 +12,6 @@ namespace SLua
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Enum | AttributeTargets.Interface)]
     public class CustomLuaClassAttribute : Attribute { }
 
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field)]
-    public class DoNotToLuaAttribute : Attribute { }
-
     public class LuaObject
     {
         class ClassRec
@@ -54,13 +51,6 @@ namespace SLua
             string name = func.Method.Name;
             if (name.EndsWith("_s")) pending.statics[name.Substring(0, name.Length - 2)] = func;
             else pending.methods[name] = func;
-        }
-
-        public static void addMember(IntPtr l, LuaCSFunction func, bool instance)
-        {
-            string name = func.Method.Name;
-            if (name.EndsWith("_s")) name = name.Substring(0, name.Length - 2);
-            (instance ? pending.methods : pending.statics)[name] = func;
         }
 
         public static void addMember(IntPtr l, string name, LuaCSFunction get, LuaCSFunction set, bool instance)
@@ -179,7 +169,6 @@ namespace SLua
                 case Enum e: LuaDLL.lua_pushinteger(l, Convert.ToInt64(e)); return;
                 case Vector2 v2: pushFields(l, XY, v2.x, v2.y); return;
                 case Vector3 v3: pushFields(l, XYZ, v3.x, v3.y, v3.z); return;
-                case Vector4 v4: pushFields(l, XYZW, v4.x, v4.y, v4.z, v4.w); return;
                 case Quaternion q: pushFields(l, XYZW, q.x, q.y, q.z, q.w); return;
                 case Color c: pushFields(l, RGBA, c.r, c.g, c.b, c.a); return;
                 case LuaFunction fn: fn.push(l); return;
@@ -235,7 +224,7 @@ namespace SLua
                 case LuaTypes.LUA_TBOOLEAN: return LuaDLL.lua_toboolean(l, p) != 0;
                 case LuaTypes.LUA_TNUMBER: return LuaDLL.lua_tonumber(l, p);
                 case LuaTypes.LUA_TSTRING: return LuaDLL.lua_tostring(l, p);
-                case LuaTypes.LUA_TTABLE: return new LuaTable(LuaState.get(l), l, p);
+                case LuaTypes.LUA_TTABLE: return new LuaTable(l, p);
                 case LuaTypes.LUA_TFUNCTION: return toFunction(l, p);
                 case LuaTypes.LUA_TUSERDATA: return LuaState.get(l).getObject(l, p);
                 default: return null;
@@ -257,7 +246,7 @@ namespace SLua
 
         static bool isUnityValue(Type t)
         {
-            return t == typeof(Vector2) || t == typeof(Vector3) || t == typeof(Vector4) || t == typeof(Quaternion) || t == typeof(Color);
+            return t == typeof(Vector2) || t == typeof(Vector3) || t == typeof(Quaternion) || t == typeof(Color);
         }
 
         static Type elementType(Type t)
@@ -305,10 +294,9 @@ namespace SLua
                 case LuaTypes.LUA_TTABLE:
                     if (t == typeof(Vector2)) return new Vector2(field(l, p, "x", 0), field(l, p, "y", 0));
                     if (t == typeof(Vector3)) return new Vector3(field(l, p, "x", 0), field(l, p, "y", 0), field(l, p, "z", 0));
-                    if (t == typeof(Vector4)) return new Vector4(field(l, p, "x", 0), field(l, p, "y", 0), field(l, p, "z", 0), field(l, p, "w", 0));
                     if (t == typeof(Quaternion)) return new Quaternion(field(l, p, "x", 0), field(l, p, "y", 0), field(l, p, "z", 0), field(l, p, "w", 1));
                     if (t == typeof(Color)) return new Color(field(l, p, "r", 0), field(l, p, "g", 0), field(l, p, "b", 0), field(l, p, "a", 1));
-                    if (t == typeof(LuaTable)) return new LuaTable(LuaState.get(l), l, p);
+                    if (t == typeof(LuaTable)) return new LuaTable(l, p);
                     Type et = elementType(t);
                     if (et != null)
                     {
@@ -352,11 +340,6 @@ namespace SLua
             for (int i = 0; i < t.Length; i++)
                 if (!matchOne(l, from + i, t[i])) return false;
             return true;
-        }
-
-        public static bool matchType(IntPtr l, int p, Type t)
-        {
-            return matchOne(l, p, t);
         }
 
         public static object convert(object o, Type t)
@@ -405,11 +388,6 @@ namespace SLua
             object o = LuaState.get(l).getObject(l, 1);
             if (o == null) throw new ArgumentException("arg 1 expect self, but get " + typeName(l, 1));
             return o;
-        }
-
-        public static T checkSelf<T>(IntPtr l)
-        {
-            return (T)checkSelf(l);
         }
 
         // A Lua function gives op 0 (assign); {"+=", f} op 1; {"-=", f} op 2. nil assigns null.

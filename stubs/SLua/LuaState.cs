@@ -322,11 +322,6 @@ return slua
             }
         }
 
-        public LuaFunction getFunction(string path)
-        {
-            return this[path] as LuaFunction;
-        }
-
         public void Dispose()
         {
             if (L == IntPtr.Zero) return;
@@ -379,12 +374,10 @@ return slua
     // A Lua table held by reference, read by key.
     public class LuaTable
     {
-        readonly LuaState state;
         readonly int r;
 
-        internal LuaTable(LuaState s, IntPtr l, int p)
+        internal LuaTable(IntPtr l, int p)
         {
-            state = s;
             LuaDLL.lua_pushvalue(l, p);
             r = LuaDLL.luaL_ref(l, LuaDLL.LUA_REGISTRYINDEX);
         }
@@ -392,32 +385,6 @@ return slua
         internal void push(IntPtr l)
         {
             LuaDLL.lua_rawgeti(l, LuaDLL.LUA_REGISTRYINDEX, r);
-        }
-
-        public object this[object key]
-        {
-            get
-            {
-                IntPtr l = state.L;
-                LuaDLL.lua_rawgeti(l, LuaDLL.LUA_REGISTRYINDEX, r);
-                LuaObject.pushVar(l, key);
-                LuaDLL.lua_gettable(l, -2);
-                object o = LuaObject.checkVar(l, -1);
-                LuaDLL.lua_pop(l, 2);
-                return o;
-            }
-        }
-
-        public int length
-        {
-            get
-            {
-                IntPtr l = state.L;
-                LuaDLL.lua_rawgeti(l, LuaDLL.LUA_REGISTRYINDEX, r);
-                int n = (int)LuaDLL.lua_rawlen(l, -1);
-                LuaDLL.lua_pop(l, 1);
-                return n;
-            }
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's Android bridge (AndroidJavaObject, the Java side's UnityPlayer.UnitySendMessage): Java classes are the stand-ins in stubs/Native, called by reflection.
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
@@ -54,7 +55,7 @@ namespace com.unity3d.player
             {
                 var go = GameObject.Find(m[0]);
                 if (go == null) { Debug.LogWarning("UnitySendMessage: no object " + m[0]); continue; }
-                foreach (var b in go.GetComponents<MonoBehaviour>())
+                foreach (var b in go.components.OfType<MonoBehaviour>().ToArray())
                 {
                     var f = StandIn.FindMethod(b.GetType(), m[1], true);
                     try { f?.Invoke(b, new object[] { m[2] }); }

@@ -14,9 +14,8 @@ namespace UnityEngine.EventSystems
 
     public partial class PointerEventData : BaseEventData
     {
-        public enum InputButton { Left = 0, Right = 1, Middle = 2 }
+        public enum InputButton { Left = 0 }
         public Vector2 position { get; set; }
-        public Vector2 pressPosition { get; set; }
         public InputButton button { get; set; }
     }
 
@@ -25,7 +24,7 @@ namespace UnityEngine.EventSystems
     {
         public static bool Execute<T>(GameObject target, Action<T> call) where T : IEventSystemHandler
         {
-            var handlers = target.GetComponents<T>().Where(h => !(h is Behaviour b) || b.isActiveAndEnabled).ToArray();
+            var handlers = target.components.OfType<T>().Where(h => !(h is Behaviour b) || b.enabled && b.gameObject.activeInHierarchy).ToArray();
             foreach (var h in handlers) call(h);
             return handlers.Length > 0;
         }
@@ -33,7 +32,7 @@ namespace UnityEngine.EventSystems
         /// <summary>The pointer goes down on target at pos.</summary>
         public static PointerEventData Press(GameObject target, Vector2 pos, PointerEventData.InputButton button = PointerEventData.InputButton.Left)
         {
-            var data = new PointerEventData { position = pos, pressPosition = pos, button = button };
+            var data = new PointerEventData { position = pos, button = button };
             Execute<IPointerDownHandler>(target, h => h.OnPointerDown(data));
             return data;
         }

@@ -23,19 +23,17 @@ namespace UnityEngine
             internal MonoBehaviour owner;
             internal string method;
             internal double due;
-            internal float rate;
         }
 
         internal static List<GameObject> Roots() => objects.Where(g => ReferenceEquals(g.tr.parentT, null)).ToList();
 
-        /// <summary>Advances one frame: time, Start, Update, coroutines, Invoke, LateUpdate, end-of-frame coroutines, destroy queue.</summary>
+        /// <summary>Advances one frame: time, Start, Update, coroutines, Invoke, destroy queue.</summary>
         public static void Frame(float deltaTime)
         {
             Input.BeginFrame();
             Time.unscaledDeltaTime = deltaTime;
             Time.deltaTime = deltaTime * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.timeSinceLevelLoad += Time.deltaTime;
             Time.unscaledTime += deltaTime;
             Time.realtimeSinceStartup += deltaTime;
             Time.frameCount++;
@@ -54,10 +52,8 @@ namespace UnityEngine
                 }
             }
             foreach (var b in behaviours.ToArray()) if (b.live && b.started) b.Call("Update");
-            RunCoroutines(false);
+            RunCoroutines();
             RunInvokes();
-            foreach (var b in behaviours.ToArray()) if (b.live && b.started) b.Call("LateUpdate");
-            RunCoroutines(true);
             ProcessDestroyQueue();
             Input.EndFrame();
         }
@@ -81,10 +77,6 @@ namespace UnityEngine
 
         /// <summary>Mouse / single touch for the NEXT frame (button 0).</summary>
         public static void SetMouse(Vector3 position, bool buttonDown) => Input.SetPending(position, 0, buttonDown);
-        /// <summary>Mouse button state (0, 1, 2) for the NEXT frame, keeping the position.</summary>
-        public static void SetMouseButton(int button, bool down) => Input.SetPending(Input.pendingPos, button, down);
-        /// <summary>Key state for the NEXT frame.</summary>
-        public static void SetKey(KeyCode key, bool down) { if (down) Input.pendingKeys.Add(key); else Input.pendingKeys.Remove(key); }
 
         // ---- destroy ----
         internal static void QueueDestroy(Object obj, float delay) => destroyQueue.Add(new KeyValuePair<Object, double>(obj, clock + Math.Max(0f, delay)));
@@ -130,8 +122,8 @@ namespace UnityEngine
         }
 
         // ---- invoke ----
-        internal static void AddInvoke(MonoBehaviour owner, string method, float time, float rate) =>
-            invokes.Add(new InvokeEntry { owner = owner, method = method, due = clock + Math.Max(0f, time), rate = rate });
+        internal static void AddInvoke(MonoBehaviour owner, string method, float time) =>
+            invokes.Add(new InvokeEntry { owner = owner, method = method, due = clock + Math.Max(0f, time) });
 
         static void RunInvokes()
         {
@@ -139,7 +131,7 @@ namespace UnityEngine
             {
                 if (!invokes.Contains(inv) || inv.due > clock + 1e-6) continue;
                 if (inv.owner.destroyed) { invokes.Remove(inv); continue; }
-                if (inv.rate > 0f) inv.due += inv.rate; else invokes.Remove(inv);
+                invokes.Remove(inv);
                 if (FindMethod(inv.owner.GetType(), inv.method, false) == null)
                     Debug.LogError("Trying to Invoke method: " + inv.owner.GetType().Name + "." + inv.method + " couldn't be called.");
                 else inv.owner.Call(inv.method);
@@ -147,13 +139,12 @@ namespace UnityEngine
         }
 
         // ---- coroutines ----
-        static void RunCoroutines(bool endOfFrame)
+        static void RunCoroutines()
         {
             int stamp = ++phaseStamp;
             foreach (var c in coroutines.ToArray())
             {
                 if (c.done || c.stepStamp == stamp) continue;
-                if ((c.waiting is WaitForEndOfFrame) != endOfFrame) continue;
                 if (!c.Ready()) continue;
                 c.stepStamp = stamp;
                 c.Step();
@@ -168,54 +159,24 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; internal set; }
         public static float unscaledTime { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
-        public static float timeSinceLevelLoad { get; internal set; }
         public static int frameCount { get; internal set; }
         public static float timeScale { get; set; } = 1f;
-        public static float fixedDeltaTime { get; set; } = 0.02f;
 
         internal static void ResetTime()
         {
-            deltaTime = time = unscaledDeltaTime = unscaledTime = realtimeSinceStartup = timeSinceLevelLoad = 0f;
+            deltaTime = time = unscaledDeltaTime = unscaledTime = realtimeSinceStartup = 0f;
             frameCount = 0;
             timeScale = 1f;
         }
     }
 
-    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
-
-    public partial struct Touch
-    {
-        public int fingerId { get; set; }
-        public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public float deltaTime { get; set; }
-        public int tapCount { get; set; }
-        public TouchPhase phase { get; set; }
-    }
-
-    public enum KeyCode
-    {
-        None = 0, Backspace = 8, Tab = 9, Clear = 12, Return = 13, Pause = 19, Escape = 27, Space = 32,
-        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-        Delete = 127, KeypadEnter = 271, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276,
-        Insert = 277, Home = 278, End = 279, PageUp = 280, PageDown = 281,
-        RightShift = 303, LeftShift = 304, RightControl = 305, LeftControl = 306, RightAlt = 307, LeftAlt = 308,
-        Menu = 319, Mouse0 = 323, Mouse1 = 324, Mouse2 = 325,
-    }
-
     public static partial class Input
     {
-        internal static Vector3 pendingPos;
+        static Vector3 pendingPos;
         static readonly bool[] pendingButtons = new bool[3], buttons = new bool[3], prevButtons = new bool[3];
         static bool[] downFlags = new bool[3], upFlags = new bool[3];
-        internal static readonly HashSet<KeyCode> pendingKeys = new HashSet<KeyCode>();
-        static HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>();
-        static Vector3 lastPos;
-        static bool touchMoved;
 
         public static bool multiTouchEnabled { get; set; } = true;
-        public static bool touchSupported { get; set; } = true;
         public static Vector3 mousePosition { get; private set; }
 
         internal static void SetPending(Vector3 pos, int button, bool down)
@@ -226,9 +187,7 @@ namespace UnityEngine
 
         internal static void BeginFrame()
         {
-            lastPos = mousePosition;
             mousePosition = pendingPos;
-            touchMoved = (mousePosition - lastPos).sqrMagnitude > 0f;
             for (int i = 0; i < 3; i++)
             {
                 prevButtons[i] = buttons[i];
@@ -236,54 +195,21 @@ namespace UnityEngine
                 downFlags[i] = buttons[i] && !prevButtons[i];
                 upFlags[i] = !buttons[i] && prevButtons[i];
             }
-            keysDown = new HashSet<KeyCode>(pendingKeys.Where(k => !keys.Contains(k)));
-            keysUp = new HashSet<KeyCode>(keys.Where(k => !pendingKeys.Contains(k)));
-            keys = new HashSet<KeyCode>(pendingKeys);
         }
 
         internal static void EndFrame()
         {
             for (int i = 0; i < 3; i++) { downFlags[i] = false; upFlags[i] = false; prevButtons[i] = buttons[i]; }
-            keysDown.Clear();
-            keysUp.Clear();
-            touchMoved = false;
         }
 
         internal static void ResetInput()
         {
-            pendingPos = lastPos = Vector3.zero;
+            pendingPos = Vector3.zero;
             mousePosition = Vector3.zero;
             for (int i = 0; i < 3; i++) pendingButtons[i] = buttons[i] = prevButtons[i] = downFlags[i] = upFlags[i] = false;
-            pendingKeys.Clear(); keys.Clear(); keysDown.Clear(); keysUp.Clear();
-            touchMoved = false;
         }
 
-        public static bool GetMouseButton(int button) => button >= 0 && button < 3 && buttons[button];
-        public static bool GetMouseButtonDown(int button) => button >= 0 && button < 3 && downFlags[button];
         public static bool GetMouseButtonUp(int button) => button >= 0 && button < 3 && upFlags[button];
-
-        /// <summary>1 while button 0 is pressed, and in the frame it is released (phase Ended), like a device.</summary>
-        public static int touchCount => buttons[0] || upFlags[0] ? 1 : 0;
-        public static Touch GetTouch(int index)
-        {
-            if (index != 0 || touchCount == 0) throw new ArgumentException("Index out of bounds.");
-            var phase = downFlags[0] ? TouchPhase.Began : upFlags[0] ? TouchPhase.Ended : touchMoved ? TouchPhase.Moved : TouchPhase.Stationary;
-            return new Touch
-            {
-                fingerId = 0, position = mousePosition, deltaPosition = downFlags[0] ? Vector2.zero : (Vector2)(mousePosition - lastPos),
-                deltaTime = Time.deltaTime, tapCount = 1, phase = phase,
-            };
-        }
-        public static Touch[] touches => touchCount == 0 ? new Touch[0] : new[] { GetTouch(0) };
-
-        static int MouseIndex(KeyCode k) => k >= KeyCode.Mouse0 && k <= KeyCode.Mouse2 ? k - KeyCode.Mouse0 : -1;
-        public static bool GetKey(KeyCode key) { int m = MouseIndex(key); return m >= 0 ? GetMouseButton(m) : keys.Contains(key); }
-        public static bool GetKeyDown(KeyCode key) { int m = MouseIndex(key); return m >= 0 ? GetMouseButtonDown(m) : keysDown.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { int m = MouseIndex(key); return m >= 0 ? GetMouseButtonUp(m) : keysUp.Contains(key); }
-        public static bool anyKey => keys.Count > 0 || buttons.Any(b => b);
-        public static bool anyKeyDown => keysDown.Count > 0 || downFlags.Any(b => b);
-        public static float GetAxis(string axisName) => 0f;
-        public static float GetAxisRaw(string axisName) => 0f;
     }
 
     // ---- yield instructions and coroutines ----
@@ -294,16 +220,6 @@ namespace UnityEngine
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public partial class WaitForEndOfFrame : YieldInstruction { }
-    public partial class WaitForFixedUpdate : YieldInstruction { }
-
-    public partial class AsyncOperation : YieldInstruction
-    {
-        public bool isDone { get; internal set; } = true;
-        public float progress { get; internal set; } = 1f;
-        public bool allowSceneActivation { get; set; } = true;
-        public int priority { get; set; }
-    }
 
     public abstract partial class CustomYieldInstruction : IEnumerator
     {
@@ -313,25 +229,9 @@ namespace UnityEngine
         public virtual void Reset() { }
     }
 
-    public partial class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting => !predicate();
-    }
-
-    public partial class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting => predicate();
-    }
-
     public partial class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour owner;
-        internal readonly IEnumerator root;
-        internal readonly string methodName;
         readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal object waiting;
         internal bool done;
@@ -339,11 +239,9 @@ namespace UnityEngine
         int yieldFrame;
         double elapsed;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             this.owner = owner;
-            root = routine;
-            this.methodName = methodName;
             stack.Push(routine);
         }
 
@@ -359,9 +257,7 @@ namespace UnityEngine
             switch (waiting)
             {
                 case Coroutine c: return c.done;
-                case WaitForEndOfFrame _: return true;
                 case CustomYieldInstruction y: return Time.frameCount > yieldFrame && !y.keepWaiting;
-                case AsyncOperation a: return Time.frameCount > yieldFrame && a.isDone;
                 case WaitForSeconds w:
                     if (Time.frameCount <= yieldFrame) return false;
                     elapsed += Time.deltaTime;

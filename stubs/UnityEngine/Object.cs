@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -12,12 +11,10 @@ namespace UnityEngine
         static int nextId;
         internal int id = ++nextId;
         internal bool destroyed;
-        internal bool dontDestroyOnLoad;
         string objectName = "";
 
         public virtual string name { get => objectName; set => objectName = value; }
         public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => id;
         public override string ToString() => name + " (" + GetType().FullName + ")";
 
         internal static bool Dead(Object o) => ReferenceEquals(o, null) || o.destroyed;
@@ -35,14 +32,7 @@ namespace UnityEngine
         public static void Destroy(Object obj) => Destroy(obj, 0f);
         public static void Destroy(Object obj, float t) { if (!Dead(obj)) StandIn.QueueDestroy(obj, t); }
         public static void DestroyImmediate(Object obj) { if (!Dead(obj)) obj.DestroyNow(); }
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => DestroyImmediate(obj);
-        public static void DontDestroyOnLoad(Object target)
-        {
-            if (Dead(target)) return;
-            var go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go != null) go.transform.root.gameObject.dontDestroyOnLoad = true;
-            target.dontDestroyOnLoad = true;
-        }
+        public static void DontDestroyOnLoad(Object target) { }
 
         internal virtual void DestroyNow() { destroyed = true; }
 
@@ -51,22 +41,13 @@ namespace UnityEngine
             var c = (Object)MemberwiseClone();
             c.id = ++nextId;
             c.destroyed = false;
-            c.dontDestroyOnLoad = false;
             return c;
         }
 
-        public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null, true, null, null);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent, false, null, null);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Clone(original, parent, worldPositionStays, null, null);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Clone(original, null, true, position, rotation);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Clone(original, parent, true, position, rotation);
-        public static Object Instantiate(Object original) => Clone(original, null, true, null, null);
-        public static Object Instantiate(Object original, Transform parent) => Clone(original, parent, false, null, null);
-        public static Object Instantiate(Object original, Transform parent, bool worldPositionStays) => Clone(original, parent, worldPositionStays, null, null);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Clone(original, null, true, position, rotation);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Clone(original, parent, true, position, rotation);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent, false);
+        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Clone(original, parent, worldPositionStays);
 
-        static Object Clone(Object original, Transform parent, bool worldStays, Vector3? pos, Quaternion? rot)
+        static Object Clone(Object original, Transform parent, bool worldStays)
         {
             if (Dead(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             var src = original as GameObject ?? (original as Component)?.gameObject;
@@ -82,7 +63,6 @@ namespace UnityEngine
             if (Dead(parent)) parent = null;
             if (parent == null || worldStays) { t.localPosition = src.transform.position; t.localRotation = src.transform.rotation; }
             if (parent != null) t.SetParentCore(parent, worldStays);
-            if (pos.HasValue) { t.position = pos.Value; t.rotation = rot.Value; }
             if (clone.activeInHierarchy) clone.ActivateTree();
             if (original is Component comp) return clone.components[src.components.IndexOf(comp)];
             return clone;
@@ -96,17 +76,12 @@ namespace UnityEngine
         internal bool activeFlag = true;
         string tagValue = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
             tr = new Transform { go = this };
             components.Add(tr);
             StandIn.objects.Add(this);
-        }
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (var t in components) AddComponent(t);
         }
         GameObject(string name, bool bare)
         {
@@ -116,9 +91,7 @@ namespace UnityEngine
 
         public GameObject gameObject => this;
         public Transform transform => tr;
-        public int layer { get; set; }
         public string tag { get => tagValue; set => tagValue = value ?? "Untagged"; }
-        public bool CompareTag(string tag) => tagValue == tag;
         public bool activeSelf => activeFlag;
         public bool activeInHierarchy
         {
@@ -180,7 +153,7 @@ namespace UnityEngine
 
         internal static GameObject CloneTree(GameObject src)
         {
-            var g = new GameObject(src.name, true) { activeFlag = src.activeFlag, tagValue = src.tagValue, layer = src.layer, hideFlags = src.hideFlags };
+            var g = new GameObject(src.name, true) { activeFlag = src.activeFlag, tagValue = src.tagValue, hideFlags = src.hideFlags };
             foreach (var c in src.components)
             {
                 var cc = (Component)c.CloneRaw();
@@ -216,9 +189,6 @@ namespace UnityEngine
         {
             if (type == typeof(Transform)) return tr;
             if (type == typeof(RectTransform)) return MakeRect();
-            foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var rt in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (rt != null && GetComponent(rt) == null) AddComponent(rt);
             var c = (Component)Activator.CreateInstance(type, true);
             c.go = this;
             components.Add(c);
@@ -235,18 +205,6 @@ namespace UnityEngine
             foreach (var c in components) if (c is T t) return t;
             return default(T);
         }
-        public Component GetComponent(Type type)
-        {
-            foreach (var c in components) if (type.IsInstanceOfType(c)) return c;
-            return null;
-        }
-        public Component GetComponent(string type)
-        {
-            foreach (var c in components) if (c.GetType().Name == type || c.GetType().FullName == type) return c;
-            return null;
-        }
-        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
-        public Component[] GetComponents(Type type) => components.Where(type.IsInstanceOfType).ToArray();
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive)
         {
@@ -258,28 +216,6 @@ namespace UnityEngine
             {
                 var r = ch.go.GetComponentInChildren<T>(includeInactive);
                 if (r != null) return r;
-            }
-            return default(T);
-        }
-        public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
-        public T[] GetComponentsInChildren<T>(bool includeInactive)
-        {
-            var list = new List<T>();
-            CollectInChildren(list, includeInactive);
-            return list.ToArray();
-        }
-        void CollectInChildren<T>(List<T> list, bool includeInactive)
-        {
-            if (includeInactive || activeInHierarchy) list.AddRange(components.OfType<T>());
-            foreach (var ch in tr.children) ch.go.CollectInChildren(list, includeInactive);
-        }
-        public T GetComponentInParent<T>() => GetComponentInParent<T>(false);
-        public T GetComponentInParent<T>(bool includeInactive)
-        {
-            for (var t = tr; !ReferenceEquals(t, null); t = t.parentT)
-            {
-                if (!includeInactive && !t.go.activeInHierarchy) continue;
-                foreach (var c in t.go.components) if (c is T r) return r;
             }
             return default(T);
         }
@@ -306,9 +242,6 @@ namespace UnityEngine
         }
         public static GameObject[] FindGameObjectsWithTag(string tag) =>
             StandIn.objects.Where(g => g.tagValue == tag && g.activeInHierarchy).ToArray();
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag) =>
-            StandIn.objects.FirstOrDefault(g => g.tagValue == tag && g.activeInHierarchy);
     }
 
     public partial class Component : Object
@@ -317,19 +250,8 @@ namespace UnityEngine
         public GameObject gameObject => go;
         public Transform transform => go?.tr;
         public override string name { get => go != null ? go.name : base.name; set { if (go != null) go.name = value; else base.name = value; } }
-        public string tag { get => go.tag; set => go.tag = value; }
-        public bool CompareTag(string tag) => go.CompareTag(tag);
         public T GetComponent<T>() => go.GetComponent<T>();
-        public Component GetComponent(Type type) => go.GetComponent(type);
-        public Component GetComponent(string type) => go.GetComponent(type);
-        public T[] GetComponents<T>() => go.GetComponents<T>();
-        public Component[] GetComponents(Type type) => go.GetComponents(type);
         public T GetComponentInChildren<T>() => go.GetComponentInChildren<T>();
-        public T GetComponentInChildren<T>(bool includeInactive) => go.GetComponentInChildren<T>(includeInactive);
-        public T[] GetComponentsInChildren<T>() => go.GetComponentsInChildren<T>();
-        public T[] GetComponentsInChildren<T>(bool includeInactive) => go.GetComponentsInChildren<T>(includeInactive);
-        public T GetComponentInParent<T>() => go.GetComponentInParent<T>();
-        public T GetComponentInParent<T>(bool includeInactive) => go.GetComponentInParent<T>(includeInactive);
 
         internal override void DestroyNow()
         {
@@ -347,7 +269,6 @@ namespace UnityEngine
             get => enabledFlag;
             set { if (enabledFlag == value) return; enabledFlag = value; EnabledChanged(); }
         }
-        public bool isActiveAndEnabled => enabledFlag && go != null && go.activeInHierarchy;
         internal virtual void EnabledChanged() { }
     }
 
@@ -378,14 +299,13 @@ namespace UnityEngine
 
         internal void Deactivate(bool stopRoutines)
         {
-            if (live) { live = false; Call("OnDisable"); }
+            live = false;
             if (stopRoutines) { StopAllCoroutines(); CancelInvoke(); }
         }
 
         internal void Destroying()
         {
             Deactivate(true);
-            if (awoken) Call("OnDestroy");
             StopAllCoroutines();
             CancelInvoke();
             StandIn.behaviours.Remove(this);
@@ -398,16 +318,7 @@ namespace UnityEngine
             base.DestroyNow();
         }
 
-        public Coroutine StartCoroutine(IEnumerator routine) => StartRoutine(routine, null);
-        public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            var m = StandIn.FindMethod(GetType(), methodName, value != null);
-            if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-            var e = m.Invoke(this, value != null ? new[] { value } : null) as IEnumerator;
-            return e == null ? null : StartRoutine(e, methodName);
-        }
-        Coroutine StartRoutine(IEnumerator routine, string methodName)
+        public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) throw new ArgumentNullException(nameof(routine));
             if (go == null || destroyed || !go.activeInHierarchy)
@@ -415,32 +326,18 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine(this, routine, methodName);
+            var co = new Coroutine(this, routine);
             StandIn.coroutines.Add(co);
             co.Step();
             return co;
         }
-        public void StopCoroutine(Coroutine routine) { if (routine != null && routine.owner == this) routine.Stop(); }
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (var c in StandIn.coroutines.ToArray()) if (c.owner == this && c.root == routine) c.Stop();
-        }
-        public void StopCoroutine(string methodName)
-        {
-            foreach (var c in StandIn.coroutines.ToArray()) if (c.owner == this && c.methodName == methodName) c.Stop();
-        }
-        public void StopAllCoroutines()
+        internal void StopAllCoroutines()
         {
             foreach (var c in StandIn.coroutines.ToArray()) if (ReferenceEquals(c.owner, this)) c.Stop();
         }
 
-        public void Invoke(string methodName, float time) => StandIn.AddInvoke(this, methodName, time, -1f);
-        public void InvokeRepeating(string methodName, float time, float repeatRate) => StandIn.AddInvoke(this, methodName, time, repeatRate);
+        public void Invoke(string methodName, float time) => StandIn.AddInvoke(this, methodName, time);
         public void CancelInvoke() => StandIn.invokes.RemoveAll(i => ReferenceEquals(i.owner, this));
         public void CancelInvoke(string methodName) => StandIn.invokes.RemoveAll(i => ReferenceEquals(i.owner, this) && i.method == methodName);
-        public bool IsInvoking() => StandIn.invokes.Any(i => ReferenceEquals(i.owner, this));
-        public bool IsInvoking(string methodName) => StandIn.invokes.Any(i => ReferenceEquals(i.owner, this) && i.method == methodName);
-
-        public static void print(object message) => Debug.Log(message);
     }
 }

@@ -23,13 +23,6 @@ namespace UnityEngine
         public Color GetPixel(int x, int y) => px[y * width + x];
         public void SetPixel(int x, int y, Color color) => px[y * width + x] = color;
         public Color[] GetPixels() => (Color[])px.Clone();
-        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-        {
-            var c = new Color[blockWidth * blockHeight];
-            for (int j = 0; j < blockHeight; j++)
-                for (int i = 0; i < blockWidth; i++) c[j * blockWidth + i] = GetPixel(x + i, y + j);
-            return c;
-        }
         public void SetPixels(Color[] colors) => SetPixels(0, 0, width, height, colors);
         public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
         {

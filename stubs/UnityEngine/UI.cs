@@ -7,13 +7,11 @@ namespace UnityEngine
 
     public partial class Renderer : Component
     {
-        public bool enabled = true;
     }
 
     public partial class SpriteRenderer : Renderer
     {
         public Sprite sprite;
-        public Color color = Color.white;
     }
 
     public partial class AudioListener : Behaviour

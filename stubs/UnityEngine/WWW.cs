@@ -17,11 +17,6 @@ namespace UnityEngine
             fields.Add(new KeyValuePair<string, string>(fieldName, value));
         }
 
-        public void AddField(string fieldName, int i)
-        {
-            AddField(fieldName, i.ToString());
-        }
-
         public byte[] data
         {
             get
@@ -42,7 +37,6 @@ namespace UnityEngine
         public string url { get; private set; }
         public string error { get; private set; }
         public bool isDone { get { return done; } }
-        public byte[] bytes { get { return body; } }
         public string text { get { return Encoding.UTF8.GetString(body); } }
         public override bool keepWaiting { get { return !done; } }
 
