@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using UnityEngine;
 using UnityEngine.UI;
 using Utils;
@@ -109,17 +108,13 @@ public class BarcodeCam : Singleton<BarcodeCam>
 
     private static IEnumerator Load(string url, Action<Texture2D> done)
     {
-        using (var client = new WebClient())
-        {
-            var task = client.DownloadDataTaskAsync(url);
-            while (!task.IsCompleted)
-                yield return null;
-            var tex = new Texture2D(2, 2);
-            if (task.IsFaulted || !tex.LoadImage(task.Result))
-                Debug.LogError("BarcodeCam: cannot load picture " + url + (task.IsFaulted ? ": " + task.Exception.GetBaseException().Message : ""));
-            else
-                done(tex);
-        }
+        WWW www = new WWW(url);
+        yield return www;
+        var tex = new Texture2D(2, 2);
+        if (!string.IsNullOrEmpty(www.error) || !tex.LoadImage(www.bytes))
+            Debug.LogError("BarcodeCam: cannot load picture " + url + (string.IsNullOrEmpty(www.error) ? "" : ": " + www.error));
+        else
+            done(tex);
     }
 
     public static int GetPicListLenth()

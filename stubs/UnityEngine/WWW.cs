@@ -37,6 +37,7 @@ namespace UnityEngine
         public string url { get; private set; }
         public string error { get; private set; }
         public bool isDone { get { return done; } }
+        public byte[] bytes { get { return body; } }
         public string text { get { return Encoding.UTF8.GetString(body); } }
         public override bool keepWaiting { get { return !done; } }
 
