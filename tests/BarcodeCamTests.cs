@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
@@ -11,19 +10,10 @@ using ZXing;
 
 public class BarcodeCamTests : LuaTestBase
 {
-    HttpListener server = new HttpListener();
+    HttpListener server;
     StringWriter log = new StringWriter();
     TextWriter oldOut = Console.Out;
     string dir = Path.Combine(Path.GetTempPath(), "qri" + Guid.NewGuid().ToString("N"));
-
-    static int FreePort()
-    {
-        var t = new TcpListener(IPAddress.Loopback, 0);
-        t.Start();
-        int port = ((IPEndPoint)t.LocalEndpoint).Port;
-        t.Stop();
-        return port;
-    }
 
     static byte[] Png(int w, int h, Func<int, int, Color> color)
     {
@@ -42,23 +32,8 @@ public class BarcodeCamTests : LuaTestBase
             ["/bg1.png"] = Png(360, 480, (x, y) => new Color(0.2f, y / 480f, 0.9f)),
             ["/head.png"] = Png(16, 16, (x, y) => Color.red),
         };
-        string url = "http://127.0.0.1:" + FreePort() + "/";
-        server.Prefixes.Add(url);
-        server.Start();
-        new Thread(() =>
-        {
-            try
-            {
-                while (true)
-                {
-                    var c = server.GetContext();
-                    var body = files[c.Request.Url.AbsolutePath];
-                    c.Response.OutputStream.Write(body, 0, body.Length);
-                    c.Response.Close();
-                }
-            }
-            catch (Exception) { }
-        }) { IsBackground = true }.Start();
+        string url;
+        server = Serve(req => files[req.Url.AbsolutePath], out url);
         Console.SetOut(log);
         lua["base"] = url;
         lua["dead"] = "http://127.0.0.1:" + FreePort() + "/bg.png";

@@ -1,4 +1,7 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using SLua;
 using sluaAux;
 using UnityEngine;
@@ -26,6 +29,41 @@ public abstract class LuaTestBase : IDisposable
     protected static void Frames(int n, float dt = 0.1f)
     {
         for (int i = 0; i < n; i++) StandIn.Frame(dt);
+    }
+
+    protected static int FreePort()
+    {
+        var tcp = new TcpListener(IPAddress.Loopback, 0);
+        tcp.Start();
+        int port = ((IPEndPoint)tcp.LocalEndpoint).Port;
+        tcp.Stop();
+        return port;
+    }
+
+    // a local HTTP server on 127.0.0.1 answering each request with what reply gives; url ends in '/'
+    protected static HttpListener Serve(Func<HttpListenerRequest, byte[]> reply, out string url)
+    {
+        url = "http://127.0.0.1:" + FreePort() + "/";
+        var server = new HttpListener();
+        server.Prefixes.Add(url);
+        server.Start();
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    var c = server.GetContext();
+                    byte[] body = reply(c.Request);
+                    c.Response.KeepAlive = false;
+                    c.Response.ContentLength64 = body.Length;
+                    c.Response.OutputStream.Write(body, 0, body.Length);
+                    c.Response.Close();
+                }
+            }
+            catch (Exception) { }
+        }) { IsBackground = true }.Start();
+        return server;
     }
 
     public virtual void Dispose()

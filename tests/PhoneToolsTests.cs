@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using SLua;
 using UnityEngine;
@@ -29,28 +27,17 @@ public class PhoneToolsTests : LuaTestBase
     // serves one request: answers reply, hands back the method, content type and body received
     static string Serve(byte[] reply, out Func<string[]> got)
     {
-        var tcp = new TcpListener(IPAddress.Loopback, 0);
-        tcp.Start();
-        string url = "http://127.0.0.1:" + ((IPEndPoint)tcp.LocalEndpoint).Port + "/";
-        tcp.Stop();
-        var h = new HttpListener();
-        h.Prefixes.Add(url);
-        h.Start();
         string[] seen = null;
         var done = new ManualResetEventSlim();
-        new Thread(() =>
+        string url;
+        Serve(req =>
         {
-            var c = h.GetContext();
             var body = new MemoryStream();
-            c.Request.InputStream.CopyTo(body);
-            seen = new[] { c.Request.HttpMethod, c.Request.ContentType, Convert.ToBase64String(body.ToArray()) };
-            c.Response.KeepAlive = false;
-            c.Response.ContentLength64 = reply.Length;
-            c.Response.OutputStream.Write(reply, 0, reply.Length);
-            c.Response.Close();
-            h.Stop();
+            req.InputStream.CopyTo(body);
+            seen = new[] { req.HttpMethod, req.ContentType, Convert.ToBase64String(body.ToArray()) };
             done.Set();
-        }) { IsBackground = true }.Start();
+            return reply;
+        }, out url);
         got = () => { done.Wait(5000); return seen; };
         return url;
     }

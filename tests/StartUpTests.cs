@@ -105,30 +105,15 @@ public class StartUpTests : LuaTestBase
         }
     }
 
-    // a local HTTP server answering every request with body, recording "METHOD path body"
+    // a local HTTP server answering every request with body, recording "METHOD path body"; url is host:port
     static HttpListener Serve(List<string> seen, Func<string> body, out string url)
     {
-        int port = new System.Random().Next(20000, 40000);
-        var server = new HttpListener();
-        server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-        server.Start();
-        url = "127.0.0.1:" + port;
-        new Thread(() =>
+        HttpListener server = Serve(req =>
         {
-            while (server.IsListening)
-            {
-                try
-                {
-                    var ctx = server.GetContext();
-                    string text = new StreamReader(ctx.Request.InputStream).ReadToEnd();
-                    byte[] reply = System.Text.Encoding.UTF8.GetBytes(body());
-                    ctx.Response.OutputStream.Write(reply, 0, reply.Length);
-                    ctx.Response.Close();
-                    lock (seen) seen.Add(ctx.Request.HttpMethod + " " + ctx.Request.Url.AbsolutePath + " " + text);
-                }
-                catch (Exception) { }
-            }
-        }) { IsBackground = true }.Start();
+            lock (seen) seen.Add(req.HttpMethod + " " + req.Url.AbsolutePath + " " + new StreamReader(req.InputStream).ReadToEnd());
+            return System.Text.Encoding.UTF8.GetBytes(body());
+        }, out url);
+        url = url.Substring(7).TrimEnd('/');
         return server;
     }
 
