@@ -31,6 +31,16 @@ public abstract class LuaTestBase : IDisposable
         for (int i = 0; i < n; i++) StandIn.Frame(dt);
     }
 
+    // runs frames, with a little real time for other threads, until done() or a limit
+    protected static void FramesUntil(Func<bool> done, float dt = 0.05f)
+    {
+        for (int i = 0; i < 400 && !done(); i++)
+        {
+            StandIn.Frame(dt);
+            Thread.Sleep(5);
+        }
+    }
+
     protected static int FreePort()
     {
         var tcp = new TcpListener(IPAddress.Loopback, 0);

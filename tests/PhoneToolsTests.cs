@@ -20,11 +20,10 @@ public class PhoneToolsTests : LuaTestBase
     // frames until the script's global is set (the helper answers from its worker thread)
     void FramesUntil(string global)
     {
-        for (int i = 0; i < 500 && lua[global] == null; i++) { Frames(1); Thread.Sleep(10); }
+        FramesUntil(() => lua[global] != null);
         Assert.NotNull(lua[global]);
     }
 
-    // serves one request: answers reply, hands back the method, content type and body received
     static string Serve(byte[] reply, out Func<string[]> got)
     {
         string[] seen = null;

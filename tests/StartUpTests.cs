@@ -95,16 +95,6 @@ public class StartUpTests : LuaTestBase
         Assert.True(preload.getLoadingCount() > 0);
     }
 
-    // runs frames, with a little real time for the HTTP threads, until done() or a limit
-    static void FramesUntil(Func<bool> done, float dt = 0.05f)
-    {
-        for (int i = 0; i < 400 && !done(); i++)
-        {
-            StandIn.Frame(dt);
-            Thread.Sleep(5);
-        }
-    }
-
     // a local HTTP server answering every request with body, recording "METHOD path body"; url is host:port
     static HttpListener Serve(List<string> seen, Func<string> body, out string url)
     {
