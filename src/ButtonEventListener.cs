@@ -41,6 +41,7 @@ public class ButtonEventListener : MonoBehaviour, IPointerClickHandler, IPointer
     Vector3 _normalScale;
     Vector3 _targetScale;
     Color _normalColor;
+    bool _bDarkened;
 
     public static ButtonEventListener Get(GameObject go)
     {
@@ -99,6 +100,7 @@ public class ButtonEventListener : MonoBehaviour, IPointerClickHandler, IPointer
         if (actionType == ButtonTransition.HighLight && graphic != null)
         {
             _normalColor = graphic.color;
+            _bDarkened = true;
             graphic.color = new Color(_normalColor.r * hightLightValue, _normalColor.g * hightLightValue, _normalColor.b * hightLightValue, _normalColor.a);
         }
         Fire(onPress);
@@ -109,8 +111,9 @@ public class ButtonEventListener : MonoBehaviour, IPointerClickHandler, IPointer
         _bPressing = false;
         _targetScale = _normalScale;
         Graphic graphic = GetComponent<Graphic>();
-        if (actionType == ButtonTransition.HighLight && graphic != null)
+        if (_bDarkened && graphic != null)
             graphic.color = _normalColor;
+        _bDarkened = false;
         Fire(onUp);
     }
 

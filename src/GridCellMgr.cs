@@ -130,8 +130,13 @@ public class GridCellMgr : MonoBehaviour
         }
         for (int i = first; i <= last; i++)
         {
+            int line = i / perLine, pos = i % perLine;
+            Vector3 at = IsVertical ? new Vector3(pos * cell_w, -line * cell_h, 0f) : new Vector3(line * cell_w, -pos * cell_h, 0f);
             if (_showCells.ContainsKey(i))
+            {
+                _showCells[i].localPosition = at;
                 continue;
+            }
             Transform cell;
             if (_freeCells.Count > 0)
             {
@@ -143,8 +148,7 @@ public class GridCellMgr : MonoBehaviour
                 cell = Instantiate(cellTemplate.gameObject, Content, false).transform;
             }
             _showCells[i] = cell;
-            int line = i / perLine, pos = i % perLine;
-            cell.localPosition = IsVertical ? new Vector3(pos * cell_w, -line * cell_h, 0f) : new Vector3(line * cell_w, -pos * cell_h, 0f);
+            cell.localPosition = at;
             cell.gameObject.SetActive(true);
             if (onShowItem != null)
                 onShowItem(cell, i);

@@ -11,10 +11,10 @@ public class UtilTools
     // seconds since 1970 at realtimeSinceStartup 0; the clock runs on real time from there
     private static double _clockBase = (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds - Time.realtimeSinceStartup;
 
-    // whole seconds since the game started
+    // the client's clock: whole seconds since 1970
     public static int GetClientTime()
     {
-        return (int)Time.realtimeSinceStartup;
+        return (int)(_clockBase + Time.realtimeSinceStartup);
     }
 
     /// <summary>

@@ -54,6 +54,9 @@ public class GridAtlasTests : LuaTestBase
         Assert.Equal(new[] { 95f, 96f, 97f, 98f, 99f }, lines.OrderBy(y => y));
         // between lines the view holds parts of six lines: one more cell, no more
         Assert.Equal(7, scroll.content.childCount);
+        // a new cell size lays out the cells shown before as well as the new ones
+        Run("grid.cell_h = 50 grid:RePosition()");
+        Assert.Equal(Enumerable.Range(90, 10).Select(i => i / 2f), lines.OrderBy(y => y));
     }
 
     [Fact]

@@ -37,6 +37,11 @@ public class PointerCameraTests : LuaTestBase
         Assert.Same(go, lua["last"]);
         Assert.Equal(10.0, lua["pos.x"]);
         Assert.Equal(20.0, Run("return btn.clickPosition.y"));
+        // a release with no press before leaves a highlighted button's colour
+        var image = go.AddComponent<UnityEngine.UI.Image>();
+        lua["ev"] = new PointerEventData();
+        Run("btn.actionType = 2 btn:OnPointerUp(ev) log = {}");
+        Assert.Equal(Color.white, image.color);
 
         Run("ButtonEventListener.Bind(go, 'ok', rec('bind'), 5, 'x')");
         Click(child);

@@ -220,17 +220,16 @@ public class StartUpTests : LuaTestBase
     public void SocketEventsAndScreenClicksReachTheScript()
     {
         StartedScene();
-        Lua().doString(@"calls = {}
-            for _, f in ipairs({'SocketConnectOK', 'SocketConnectFailed', 'SocketChangeOK', 'SocketChangeFailed'}) do
-                LoginController[f] = function(self) calls[f] = self == LoginController end
+        Lua().doString(@"for _, f in ipairs({'SocketConnectOK', 'SocketConnectFailed', 'SocketChangeOK', 'SocketChangeFailed'}) do
+                LoginController[f] = function(self) called = self == LoginController and f end
             end
             Scene.StartUpScene.onClickScreen = function(x, y) clicked = x .. ',' .. y end");
-        EventSystem.DispatchEvent(EventID.SOKECT_CONNECT_RESULT, new EventMultiArgs().AddArg("result", true));
-        EventSystem.DispatchEvent(EventID.SOKECT_CONNECT_RESULT, new EventMultiArgs().AddArg("result", false));
-        EventSystem.DispatchEvent(EventID.SOKECT_CHANGE_RESULT, new EventMultiArgs().AddArg("result", true));
-        EventSystem.DispatchEvent(EventID.SOKECT_CHANGE_RESULT, new EventMultiArgs().AddArg("result", false));
-        foreach (string f in new[] { "SocketConnectOK", "SocketConnectFailed", "SocketChangeOK", "SocketChangeFailed" })
-            Assert.Equal(true, Lua()["calls." + f]);
+        foreach (var (id, result, f) in new[] { (EventID.SOKECT_CONNECT_RESULT, true, "SocketConnectOK"), (EventID.SOKECT_CONNECT_RESULT, false, "SocketConnectFailed"),
+            (EventID.SOKECT_CHANGE_RESULT, true, "SocketChangeOK"), (EventID.SOKECT_CHANGE_RESULT, false, "SocketChangeFailed") })
+        {
+            EventSystem.DispatchEvent(id, new EventMultiArgs().AddArg("result", result));
+            Assert.Equal(f, Lua()["called"]);
+        }
 
         StandIn.SetMouse(new Vector3(120, 340, 0), true);
         Frames(1);

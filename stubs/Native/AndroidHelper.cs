@@ -34,11 +34,12 @@ public class AndroidHelper
         UnityPlayer.UnitySendMessage(Receiver, "OnJavaCallback", luaFunction + "|" + code + "|" + text);
     }
 
-    // recorded, and answered as finished to the script's function On<name>
-    static void Done(string name, params object[] args)
+    // recorded, and answered to the script's function On<name>: 0 where it went through, -1 where not
+    static bool Done(bool ok, string name, params object[] args)
     {
         Record(new object[] { name }.Concat(args).ToArray());
-        Answer("On" + name, 0, args.Length > 0 ? args[0] + "" : "");
+        Answer("On" + name, ok ? 0 : -1, args.Length > 0 ? args[0] + "" : "");
+        return ok;
     }
 
     // the work on a worker thread, answered to the script's function: 0 and its result, or -1 and the error
@@ -223,19 +224,17 @@ public class AndroidHelper
     public bool IfAppInstalled(string package) => installed.Contains(package);
     public bool openPackage(string package, string activity, string param)
     {
-        Done("openPackage", package, activity, param);
-        return IfAppInstalled(package);
+        return Done(IfAppInstalled(package), "openPackage", package, activity, param);
     }
     public bool startInstallAPK(string apkPath)
     {
-        Done("startInstallAPK", apkPath);
-        return File.Exists(apkPath);
+        return Done(File.Exists(apkPath), "startInstallAPK", apkPath);
     }
-    public void GoToOtherApp(string package, string url) { Done("GoToOtherApp", package, url); }
-    public void StartOtherApp(string package) { Done("StartOtherApp", package); }
-    public void InitWeChat() { Done("InitWeChat"); }
+    public void GoToOtherApp(string package, string url) { Done(true, "GoToOtherApp", package, url); }
+    public void StartOtherApp(string package) { Done(true, "StartOtherApp", package); }
+    public void InitWeChat() { Done(true, "InitWeChat"); }
     // answered with a new authorization code, as WeChat does
-    public void LoginWeChat() { Done("LoginWeChat", Guid.NewGuid().ToString("N")); }
-    public void ShareWeChat(string title, string description, string url, string imagePath, int scene) { Done("ShareWeChat", title, description, url, imagePath, scene); }
-    public void SharePictrue(string imagePath, int scene) { Done("SharePictrue", imagePath, scene); }
+    public void LoginWeChat() { Done(true, "LoginWeChat", Guid.NewGuid().ToString("N")); }
+    public void ShareWeChat(string title, string description, string url, string imagePath, int scene) { Done(true, "ShareWeChat", title, description, url, imagePath, scene); }
+    public void SharePictrue(string imagePath, int scene) { Done(true, "SharePictrue", imagePath, scene); }
 }

@@ -26,6 +26,12 @@ namespace UnityEngine
         public void SetPixels(Color[] colors) => SetPixels(0, 0, width, height, colors);
         public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
         {
+            // a block that does not fit is refused whole, as the engine does
+            if (x < 0 || y < 0 || x + blockWidth > width || y + blockHeight > height)
+            {
+                Debug.LogError("Texture rectangle is out of bounds");
+                return;
+            }
             for (int j = 0; j < blockHeight; j++)
                 for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
         }
