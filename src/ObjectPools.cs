@@ -67,6 +67,9 @@ public class ObjectPools: Singleton<ObjectPools>
     public void DeleteObj(string key)
     {
         if (_objPoolsDic.ContainsKey(key))
-             _objPoolsDic[key].destory();
+        {
+            _objPoolsDic[key].destory();
+            _objPoolsDic.Remove(key);
+        }
     }
 }

@@ -36,7 +36,7 @@ public class FoundationTests : LuaTestBase
 
         Run("ObjectPools:RecycleAllObj('coin')");
         Assert.False(a.activeSelf || b.activeSelf);
-        Run("ObjectPools:DeleteObj('coin') ObjectPools:ClearData()");
+        Run("ObjectPools:DeleteObj('coin') assert(not ObjectPools:HasPool('coin')) ObjectPools:InitObj('coin', prefab, parent, 1) ObjectPools:ClearData()");
         Frames(1);
         Assert.True(a == null && b == null);
         Assert.False(Singleton<ObjectPools>.getInstance().HasPool("coin"));

@@ -83,6 +83,19 @@ public class StartUpTests : LuaTestBase
         Frames(3);
         Assert.Equal(1.0, lua_logins());
 
+        // loading the scene again keeps one ad manager on UIRoot and one set of socket handlers
+        UnityEngine.Object.Destroy(GameObject.Find("Scene"));
+        Frames(1);
+        MakeScene();
+        Lua().doString("AdManager = {n = 0} function AdManager:TopOnCallBack() self.n = self.n + 1 end");
+        TopOnAdManager.callBack("a");
+        TopOnAdManager.callBack("b");
+        Frames(1);
+        Assert.Equal(1.0, Lua().doString("return AdManager.n"));
+        Lua().doString("function LoginController:SocketConnectOK() self.oks = (self.oks or 0) + 1 end");
+        EventSystem.DispatchEvent(EventID.SOKECT_CONNECT_RESULT, new EventMultiArgs().AddArg("result", true));
+        Assert.Equal(1.0, Lua().doString("return LoginController.oks"));
+
         // a second run, with the unpacked flag kept, preloads at once
         StandIn.Reset();
         MakeScene();
@@ -158,6 +171,9 @@ public class StartUpTests : LuaTestBase
         new GameObject("LoginBtn").transform.SetParent(versionCheck, false);
         versionCheck.Find("LoginBtn").gameObject.SetActive(false);
         versionCheck.gameObject.SetActive(false);
+        Lua().doString("scene:ReturnToLogin() scene:HideWaitWin()");
+        Assert.True(versionCheck.Find("LoginBtn").gameObject.activeInHierarchy);
+        versionCheck.Find("LoginBtn").gameObject.SetActive(false);
         UIManager.CreateLuaWin("LoadingWin", false);
         UIManager.uiRoot.transform.Find("LoadingWin").gameObject.SetActive(false);
 

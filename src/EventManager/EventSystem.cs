@@ -44,6 +44,13 @@ public class EventSystem
         _dicHandlers[id] = old + handler;
     }
 
+    public static void UnRegisterEvent(EventID id, EventHandler handler)
+    {
+        EventHandler old;
+        if (_dicHandlers.TryGetValue(id, out old))
+            _dicHandlers[id] = old - handler;
+    }
+
     public static void DispatchEvent(EventID id, EventMultiArgs args)
     {
         EventHandler handler;

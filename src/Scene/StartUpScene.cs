@@ -74,6 +74,7 @@ namespace Scene
 
             // The ad manager goes on UIRoot, which is kept across scene loads, so it persists with
             // it.
+            adManager = UIManager.uiRoot.GetComponent<TopOnAdManager>();
             if (adManager == null)
             {
                 adManager = UIManager.uiRoot.AddComponent<TopOnAdManager>();
@@ -102,9 +103,15 @@ namespace Scene
             goVersionCheck.gameObject.SetActive(true);
             GameSceneManager.getInstance().SceneMono = this;
 
-            // These handlers are registered in Awake and never unregistered here.
+            // These handlers are registered in Awake and unregistered in OnDestroy.
             EventSystem.RegisterEvent(EventID.SOKECT_CONNECT_RESULT, OnEventSocketConnectOK);
             EventSystem.RegisterEvent(EventID.SOKECT_CHANGE_RESULT, OnEventSocketChangeOK);
+        }
+
+        void OnDestroy()
+        {
+            EventSystem.UnRegisterEvent(EventID.SOKECT_CONNECT_RESULT, OnEventSocketConnectOK);
+            EventSystem.UnRegisterEvent(EventID.SOKECT_CHANGE_RESULT, OnEventSocketChangeOK);
         }
 
         private void CheckGameHead()
@@ -338,9 +345,7 @@ namespace Scene
             {
                 return;
             }
-            // Find returns null when LoadingWin is absent, so reading .gameObject there throws
-            // before the null check below.
-            GameObject goWait = goUIRoot.transform.Find("LoadingWin").gameObject;
+            GameObject goWait = goUIRoot.transform.Find("LoadingWin")?.gameObject;
             if(goWait != null)
             {
                 goWait.SetActive(true);
@@ -356,7 +361,7 @@ namespace Scene
             {
                 return;
             }
-            GameObject goWait = goUIRoot.transform.Find("LoadingWin").gameObject;
+            GameObject goWait = goUIRoot.transform.Find("LoadingWin")?.gameObject;
             if(goWait != null)
             {
                 goWait.SetActive(false);

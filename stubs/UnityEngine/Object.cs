@@ -309,6 +309,7 @@ namespace UnityEngine
             StopAllCoroutines();
             CancelInvoke();
             StandIn.behaviours.Remove(this);
+            if (awoken) Call("OnDestroy");
         }
 
         internal override void DestroyNow()
