@@ -100,7 +100,7 @@ namespace Scene
             // .gameObject throws.
             GameObject goVersionCheck = transform.Find("VersionCheck").gameObject;
             CheckGameHead();
-            goVersionCheck.gameObject.SetActive(true);
+            goVersionCheck.SetActive(true);
             GameSceneManager.getInstance().SceneMono = this;
 
             // These handlers are registered in Awake and unregistered in OnDestroy.
@@ -133,19 +133,19 @@ namespace Scene
         {
             Transform plane = transform.Find("VersionCheck").Find("Container/Plane");
 
-            Transform plane_0 = plane.Find("Plane");
-            Transform plane_1 = plane.Find("Shadow");
-            Image s_plane = plane_1.GetComponent<Image>();
+            Transform body = plane.Find("Plane");
+            Transform shadow = plane.Find("Shadow");
+            Image shadowImage = shadow.GetComponent<Image>();
 
             // The plane floats 20 units up while its shadow drops 20, shrinks to 0.7 and fades to
             // 0.5, each over 3 s and yoyoing forever, so the two move in opposite directions.
-            plane_0.DOLocalMoveY(plane_0.transform.localPosition.y + 20, 3).SetEase(Ease.Linear).SetLoops(-1, 
+            body.DOLocalMoveY(body.localPosition.y + 20, 3).SetEase(Ease.Linear).SetLoops(-1, 
                 LoopType.Yoyo);
-            plane_1.DOLocalMoveY(plane_1.transform.localPosition.y - 20, 3).SetEase(Ease.Linear).SetLoops(-1,
+            shadow.DOLocalMoveY(shadow.localPosition.y - 20, 3).SetEase(Ease.Linear).SetLoops(-1,
                 LoopType.Yoyo);
-            plane_1.DOScale(0.7f, 3).SetEase(Ease.Linear).SetLoops(-1, 
+            shadow.DOScale(0.7f, 3).SetEase(Ease.Linear).SetLoops(-1, 
                 LoopType.Yoyo);
-            s_plane.DOFade(0.5f, 3).SetEase(Ease.Linear).SetLoops(-1, 
+            shadowImage.DOFade(0.5f, 3).SetEase(Ease.Linear).SetLoops(-1, 
                 LoopType.Yoyo);
         }
 
@@ -242,7 +242,7 @@ namespace Scene
             }
         }
 
-        void ________thirdPartyLogin()
+        void thirdPartyLogin()
         {
             SDKManager.getInstance().CommonSDKInterface.login();
         }
