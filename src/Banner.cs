@@ -9,7 +9,7 @@ using AnyThinkAds.Api;
 /// </summary>
 public class Banner
 {
-    private static string mPlacementId_native_all = "";
+    private static string mPlacementId_banner_all = "";
 
     private static int screenWidth = 0;
     //TopOnCallBack的type参数
@@ -20,7 +20,7 @@ public class Banner
 
     public static void initBanner(string codeId, int width)
     {
-        mPlacementId_native_all = codeId;
+        mPlacementId_banner_all = codeId;
         screenWidth = width;
 
     }
@@ -52,7 +52,7 @@ public class Banner
         loadconfig.Add(ATBannerAdLoadingExtra.kATBannerAdLoadingExtraAdaptiveWidth, bannerSize.width);
         loadconfig.Add(ATBannerAdLoadingExtra.kATBannerAdLoadingExtraAdaptiveOrientation, ATBannerAdLoadingExtra.kATBannerAdLoadingExtraAdaptiveOrientationPortrait);
 
-        ATBannerAd.Instance.loadBannerAd(mPlacementId_native_all, loadconfig);
+        ATBannerAd.Instance.loadBannerAd(mPlacementId_banner_all, loadconfig);
     }
 
     /// <summary>
@@ -63,24 +63,24 @@ public class Banner
     {
         step = 0;
 
-        ATBannerAd.Instance.showBannerAd(mPlacementId_native_all, ATBannerAdLoadingExtra.kATBannerAdShowingPisitionBottom);
+        ATBannerAd.Instance.showBannerAd(mPlacementId_banner_all, ATBannerAdLoadingExtra.kATBannerAdShowingPisitionBottom);
     }
 
     public static void showBannerAdByPos(int x, int y, int width, int height)
     {
         step = 0;
         ATRect showConfig = new ATRect(x, y, width, height, true);
-        ATBannerAd.Instance.showBannerAd(mPlacementId_native_all, showConfig);
+        ATBannerAd.Instance.showBannerAd(mPlacementId_banner_all, showConfig);
     }
 
     public static void removeBannerAd()
     {
-        ATBannerAd.Instance.cleanBannerAd(mPlacementId_native_all);
+        ATBannerAd.Instance.cleanBannerAd(mPlacementId_banner_all);
     }
 
     public static void hideBannerAd()
     {
-        ATBannerAd.Instance.hideBannerAd(mPlacementId_native_all);
+        ATBannerAd.Instance.hideBannerAd(mPlacementId_banner_all);
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ public class Banner
     /// </summary>
     public static void reshowBannerAd()
     {
-        ATBannerAd.Instance.showBannerAd(mPlacementId_native_all);
+        ATBannerAd.Instance.showBannerAd(mPlacementId_banner_all);
     }
 
     /// <summary>

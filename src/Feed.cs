@@ -64,7 +64,7 @@ public class Feed
         // 广告布局，示例：您可以自行调整样式，参考文档https://docs.toponad.com/#/zh-cn/android/android_doc/developer_doc/ad_function/ad_show?id=_33-%E5%B9%BF%E5%91%8A%E5%B1%95%E7%A4%BA
         ATNativeConfig config = new ATNativeConfig();
         string BGcolor = "#ffffff";
-        string BGcolorr = "#000000";
+        string textColor = "#000000";
 
         int x, y, w, h, fontsize;
 
@@ -73,7 +73,7 @@ public class Feed
         w = totalWidth;
         h = totalHeight;
         fontsize = 17;
-        config.parentProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, BGcolorr, fontsize);
+        config.parentProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, textColor, fontsize);
 
 
         x = 0;
@@ -84,14 +84,14 @@ public class Feed
         // Child rectangles are in the parent's coordinate space; the CTA at y 450, h 150 ends at
         // 600 and the content spans up to 900 wide, matching the 960x600 load default rather than
         // the 640x350 parent default.
-        config.adLogoProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, BGcolorr, fontsize);
+        config.adLogoProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, textColor, fontsize);
 
         x = 0;
         y = 100;
         w = 180;
         h = 150;
         fontsize = 17;
-        config.appIconProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, BGcolorr, fontsize);
+        config.appIconProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, textColor, fontsize);
 
         x = 0;
         y = 450;
@@ -112,14 +112,14 @@ public class Feed
         w = 700;
         h = 290;
         fontsize = 17;
-        config.mainImageProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, BGcolorr, fontsize);
+        config.mainImageProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, textColor, fontsize);
 
         x = 0;
         y = 300;
         w = 180;
         h = 150;
         fontsize = 12;
-        config.titleProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, BGcolorr, fontsize);
+        config.titleProperty = new ATNativeItemProperty(x, y, w, h, BGcolor, textColor, fontsize);
 
         // The view is kept in a static so cleanView can remove the same view; each show replaces
         // it, so only the latest view can be cleaned.
