@@ -13,11 +13,11 @@ public class GameModelDataHolder : ScriptableObject
 	/// Linear scan by exact asset name: with duplicates the first entry wins, and null is returned
 	/// when none match.
 	/// </summary>
-	public GameModelData getGameModelData(string strModelIdx)
+	public GameModelData getGameModelData(string strAssetName)
 	{
 		for (int i = 0; i < _listGameModel.Count; i++)
 		{
-			if (_listGameModel[i]._strAssetName == strModelIdx)
+			if (_listGameModel[i]._strAssetName == strAssetName)
 			{
 				return _listGameModel[i];
 			}

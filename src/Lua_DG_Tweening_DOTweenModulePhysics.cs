@@ -8,17 +8,17 @@ public class Lua_DG_Tweening_DOTweenModulePhysics : SLua.LuaObject {
 		UnityEngine.Rigidbody a;
         // A ref argument must be definitely assigned before the call, which is why the vector
         // starts at zero. checkType then fills it from position 2.
-        UnityEngine.Vector3 ret=new UnityEngine.Vector3();
+        UnityEngine.Vector3 endValue=new UnityEngine.Vector3();
 		try {
 			SLua.LuaObject.checkType<UnityEngine.Rigidbody>(l, 1, out a);
-			SLua.LuaObject.checkType(l, 2, ref ret);
+			SLua.LuaObject.checkType(l, 2, ref endValue);
 			System.Single b;
 			SLua.LuaObject.checkType(l, 3, out b);
 			System.Boolean c;
 			// Position 4 is the library's snapping flag, which rounds the moved values to whole
 			// numbers.
 			SLua.LuaObject.checkType(l, 4, out c);
-			DG.Tweening.Tweener d = DG.Tweening.DOTweenModulePhysics.DOMove(a, ret, b, c);
+			DG.Tweening.Tweener d = DG.Tweening.DOTweenModulePhysics.DOMove(a, endValue, b, c);
 			SLua.LuaObject.pushValue(l, true);
 			SLua.LuaObject.pushValue(l, d);
 			return 2;
